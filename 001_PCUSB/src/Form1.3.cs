@@ -1,0 +1,720 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+
+namespace PCUSB
+{
+	public partial class Form1 : Form
+	{
+		/// <summary>
+		/// The background is kept as one premultiplied 32-bit bitmap scaled to 1400x1050, which is
+		/// faster to paint; the getter returns this copy, not the image that was assigned.
+		/// </summary>
+		public override Image BackgroundImage
+		{
+			get
+			{
+				return renderBmp;
+			}
+			set
+			{
+				renderBmp = new Bitmap(1400, 1050, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+				Graphics graphics = Graphics.FromImage(renderBmp);
+				graphics.DrawImage(value, 0, 0, 1400, 1050);
+				graphics.Dispose();
+			}
+		}
+		protected override void OnPaintBackground(PaintEventArgs pevent)
+		{
+			// In the designer the base image is cleared instead of being painted.
+			if (DesignMode)
+			{
+				base.BackgroundImage = null;
+			}
+			else
+			{
+				base.OnPaintBackground(pevent);
+			}
+		}
+		private unsafe void btnProgram_Click(object sender, EventArgs e)
+		{
+			DisableButtons();
+			btnProgram.Enabled = false;
+			bootloaderState = 1;
+			ProgramThreadResults = 0;
+
+			// A new programming run starts only when no earlier ProgramThread is still running;
+			// otherwise the click only disables the buttons.
+			if ((ProgramThread == null) || ((ProgramThread != null) && (!ProgramThread.IsAlive)))
+			{		
+				first_memoryRegion = 0;
+				// By default every detected region is programmed. If any region has IsValid == 1,
+				// only the last such region is kept, as the half-open range [i, i+1).
+				last_memoryRegion = memoryRegionsDetected;
+				for(int i = 0; i < memoryRegionsDetected; i++)
+				{
+					if(memoryRegions[i].IsValid == 1) //This is a bootloaded firmware image?
+					{
+						first_memoryRegion = (byte)i;
+						last_memoryRegion = (byte)(i + 1);
+					}
+				}
+		
+				listBox1.Items.Clear();
+				enablePrint = true;
+				ProgramThread = new Thread(ProgramThreadStart);
+				ProgramThread.Start();
+			}
+		}
+		
+		/// <summary>
+		/// Device change, time change and system command messages are inspected and then always
+		/// passed on to base.WndProc, so normal window handling still runs.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == 0x0219) // WM_DEVICECHANGE
+			{ 
+				if (((int)m.WParam == 0x8000) // DBT_DEVICEARRIVAL
+					|| ((int)m.WParam == 0x8003) // DBT_DEVICEREMOVEPENDING
+					|| ((int)m.WParam == 0x8004) // DBT_DEVICEREMOVECOMPLETE
+					|| ((int)m.WParam == 0x0018)) // DBT_CONFIGCHANGED
+				{
+					MyCallBackOnWM_DEVICECHANGE(ref m);
+				}	
+			}
+
+			if (m.Msg == 0x001E) // WM_TIMECHANGE
+			{
+				// The wide limits are set first so that the later MaxDate and MinDate assignments
+				// to today never fall outside an existing limit.
+				System.DateTime maxDate = new System.DateTime(2099, 12, 31);
+				this.datePicker.MaxDate = maxDate;
+
+				System.DateTime minDate = new System.DateTime(2000, 1, 1);
+				this.datePicker.MinDate = minDate;
+
+				// MaxDate is set before MinDate, so at no point is MinDate above MaxDate.
+				this.datePicker.MaxDate = DateTime.Today;
+				this.datePicker.MinDate = DateTime.Today;
+				CheckDateOnLeave();
+			}
+			if(m.Msg == 0x0112) // WM_SYSCOMMAND
+			{         
+				if (((int)m.WParam) == 0xF060) //close button click
+				{
+					_closeClick = true;
+				}
+	
+			}
+			base.WndProc(ref m);
+		}
+
+		//if you reconnect the device, unplug it then plug it back in.
+		private unsafe void MyCallBackOnWM_DEVICECHANGE(ref Message m)
+		{
+			//Check for our device
+			UsbGlobals.deviceFound = TryToFindHIDDeviceFromVIDPID() ? 1 : 0;
+
+			// Read and write access are checked by opening the device path with each access right
+			// and reading GetLastError right after each call; the device is treated as attached
+			// only if both calls report no error.
+			if(UsbGlobals.deviceFound == 1)
+			{
+				if(UsbGlobals.deviceOpened==0)
+				{
+					//Make sure the device can be opened for writing and for reading.
+					UsbGlobals.CreateFileW((char*)((byte*)UsbGlobals.detailData + 4), 0x40000000u /* GENERIC_WRITE */, 3u /* FILE_SHARE_READ | FILE_SHARE_WRITE */, 0, 3u /* OPEN_EXISTING */, 0u, 0);  
+					UsbGlobals.writeError = UsbGlobals.GetLastError();
+					UsbGlobals.CreateFileW((char*)((byte*)UsbGlobals.detailData + 4), 0x80000000u /* GENERIC_READ */, 3u /* FILE_SHARE_READ | FILE_SHARE_WRITE */, 0, 3u /* OPEN_EXISTING */, 0u, 0);  
+					UsbGlobals.readError = UsbGlobals.GetLastError();
+					
+					if ((UsbGlobals.readError == 0) && (UsbGlobals.writeError == 0))
+					{
+						// DeviceAttached runs before deviceOpened is set, so reentrant
+						// device-change messages during it still see the device as not opened.
+						DeviceAttached();
+						UsbGlobals.deviceOpened = 1;
+					}
+					else 
+					{
+						UsbGlobals.deviceOpened=0;
+						DeviceRemoved();
+					}
+				}
+			}
+			else
+			{
+				UsbGlobals.deviceOpened=0;
+				DeviceRemoved();
+				UsbGlobals.CloseHandle(-1);
+				UsbGlobals.CloseHandle(-1);
+			}
+		}
+
+		private string DeviceRecognition() 
+		{
+			const sbyte ZERO = -25;
+			const sbyte TENxZERO = -30;
+			const sbyte HUNDRED = 65;
+			const sbyte HUNDREDxTEN = 70;
+			const sbyte ONE = 5;
+			const sbyte TENxONE = 0;
+			const sbyte TEN = 35;
+			const sbyte TENxTEN = 40;
+			string label;
+			string byte1;
+
+			MyDeviceType = DEVICETYPE.DEVICETYPE_NONE;
+		
+			//devices series 1
+			byte1 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 4, 2);
+			if (byte1.Equals("01"))
+			{
+				MyDeviceType = DEVICETYPE.TEMP_240;
+			}
+			if (byte1.Equals("02"))
+			{
+				MyDeviceType = DEVICETYPE.DEWPOINT_240;
+			}
+			if (byte1.Equals("03"))
+			{
+				MyDeviceType = DEVICETYPE.CO2_240;
+			}
+			if (byte1.Equals("05"))
+			{
+				MyDeviceType = DEVICETYPE.STRONG;
+			}
+			if (byte1.Equals("11"))
+			{
+				MyDeviceType = DEVICETYPE.TEMP_230;
+			}
+			if (byte1.Equals("12"))
+			{
+				MyDeviceType = DEVICETYPE.TEMP_240;
+			}
+			if (byte1.Equals("13"))
+			{
+				MyDeviceType = DEVICETYPE.TEMP_220;
+			}
+			if (byte1.Equals("21"))
+			{
+				MyDeviceType = DEVICETYPE.DEWPOINT_230;
+			}
+			if (byte1.Equals("22"))
+			{
+				MyDeviceType = DEVICETYPE.DEWPOINT_240;
+			}
+			if (byte1.Equals("31"))
+			{
+				MyDeviceType = DEVICETYPE.CO2_230;
+			}
+			if (byte1.Equals("32"))
+			{
+				MyDeviceType = DEVICETYPE.CO2_240;
+			}
+			if (byte1.Equals("35"))
+			{
+				MyDeviceType = DEVICETYPE.AIR_230;
+			}
+			if (byte1.Equals("36"))
+			{
+				MyDeviceType = DEVICETYPE.AIR_245;
+			}
+			if (byte1.Equals("41"))
+			{
+				MyDeviceType = DEVICETYPE.RH_230;
+			}
+			if (byte1.Equals("42"))
+			{
+				MyDeviceType = DEVICETYPE.RH_245;
+			}
+			if (byte1.Equals("91"))
+			{
+				MyDeviceType = DEVICETYPE.TC_230;
+			}
+			if (byte1.Equals("92"))
+			{
+				MyDeviceType = DEVICETYPE.TC_245;
+			}
+			//devices series 2
+			if (byte1.Equals("61"))
+			{
+				MyDeviceType = DEVICETYPE.TEMP245_EEC;
+			}
+			if (byte1.Equals("62"))
+			{
+				MyDeviceType = DEVICETYPE.TEMP240_EEC;
+			}
+			if (byte1.Equals("71"))
+			{
+				MyDeviceType = DEVICETYPE.DEWPOINT_245_EEC;
+			}
+			if (byte1.Equals("72"))
+			{
+				MyDeviceType = DEVICETYPE.DEWPOINT_240_EEC;
+			}
+			if (byte1.Equals("81"))
+			{
+				MyDeviceType = DEVICETYPE.CO2_245_EEC;
+			}
+			if (byte1.Equals("82"))
+			{
+				MyDeviceType = DEVICETYPE.CO2_240_EEC;
+			}
+			//strong
+			if (byte1.Equals("52"))
+			{
+				MyDeviceType = DEVICETYPE.STRONG;
+			}
+
+			switch ((DEVICETYPE)MyDeviceType)
+			{
+				//devices series 1
+				case DEVICETYPE.TEMP_240:
+					label = "TE2S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.TEMP_230:
+					label = "TE1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.TEMP_220:
+					label = "TG1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.DEWPOINT_240:
+					label = "DP2S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.DEWPOINT_230:
+					label = "DP1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.CO2_240:
+					label = "CO2S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.CO2_230:
+					label = "CO1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.AIR_230:
+					label = "AQ1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.AIR_245:
+					label = "AQ2S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.RH_245:
+					label = "RH2S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.RH_230:
+					label = "RH1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.TC_245:
+					label = "TC2S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				case DEVICETYPE.TC_230:
+					label = "TC1S";
+					MyDeviceSeries = DEVICESERIES.SERIES1;
+					break;
+				//devices series 2
+				case DEVICETYPE.TEMP240_EEC:
+					label = "T2EC";
+					MyDeviceSeries = DEVICESERIES.SERIES2;
+					break;
+				case DEVICETYPE.TEMP245_EEC:
+					label = "T1EC";
+					MyDeviceSeries = DEVICESERIES.SERIES2;
+					break;
+				case DEVICETYPE.DEWPOINT_240_EEC:
+					label = "D2EC";
+					MyDeviceSeries = DEVICESERIES.SERIES2;
+					break;
+				case DEVICETYPE.DEWPOINT_245_EEC:
+					label = "D1EC";
+					MyDeviceSeries = DEVICESERIES.SERIES2;
+					break;
+				case DEVICETYPE.CO2_240_EEC:
+					label = "C2EC";
+					MyDeviceSeries = DEVICESERIES.SERIES2;
+					break;
+				case DEVICETYPE.CO2_245_EEC:
+					label = "C1EC";
+					MyDeviceSeries = DEVICESERIES.SERIES2;
+					break;
+				//strong
+				case DEVICETYPE.STRONG:
+					label = "ST2R";
+					MyDeviceSeries = DEVICESERIES.SERIAL;
+					break;
+				default:
+					label = "Unknown";
+					MyDeviceSeries = DEVICESERIES.NONE;
+					break;
+			}
+
+			MyDeviceAttachedType = label;
+			// For an unknown model the hardware and firmware are not decoded, and the numeric
+			// ranges keep their previous limits.
+			if (label.Equals("Unknown")) 
+			{
+				return label;
+			}
+
+			//get hw version
+			string low = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
+			string high = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
+			// The last two characters of MyDeviceAttached are read as two digits, each taken as
+			// its character code minus 48, so only '0'..'9' give 0..9; a hex letter gives a larger
+			// value.
+			sbyte tensComing = (sbyte)System.Convert.ToChar(low[0]);
+			sbyte unitsComing = (sbyte)System.Convert.ToChar(high[0]);
+			n1 = System.Convert.ToInt32(tensComing) - 48;
+			int ansx = System.Convert.ToInt32(unitsComing) - 48;
+			n2 = ansx;
+			// The two digits form one status byte, tens digit as the high nibble: "5A" is not
+			// handled, but "57" gives 5*16+7 = 87.
+			int ansy = ansx + (n1 * 16);
+			n3 = ansy;
+			// Bits 6-7 hold the language index, read back by GetLanguageVersion: 87/64 = 1.
+			lnm = (ansy / 64);  // shift right by 6
+			
+			// Bits 0-2 hold the hardware revision: 87%8 = 7.
+			int ans = ansy % 8; //get hw
+			hwnm = ans;
+			// Bits 3-5 hold the firmware release: (87>>3)&7 = 2.
+			int ans2 = ((ansy >> 3) & 0x07);
+			fwnm = ans2; //get fw
+
+			// SW_times depends on both the decoded revisions and the series, so DeviceRecognition
+			// must set MyDeviceSeries before this point.
+			if ((ans >= 4) && (MyDeviceSeries == DEVICESERIES.SERIES1))
+			{
+				SW_times = true;
+			}
+			else if ((ans >= 3) && (ans2 >= 6) && (MyDeviceSeries == DEVICESERIES.SERIAL))
+			{
+				SW_times = true;
+			}
+			else
+			{
+				SW_times = false;
+			}
+			label = label + " - HW Revision: 0" +	Convert.ToString(hwnm) + 
+					"; FW Release: " + Convert.ToString(fwnm) + ".00";
+			// Hardware revision 4 and above widens the allowed set point and off level ranges on
+			// both the TEDS and TCDS controls; lower revisions get the narrow range.
+			if (hwnm >= 4)
+			{
+				// Each Minimum is set before its Maximum. Switching from the narrow range to the
+				// wide one never leaves Minimum above Maximum in between, because the new minimum
+				// is lower than the old one. Switching back from wide to narrow also keeps them in
+				// order, since the new minimum is below the old maximum.
+				decimal SPmin = ZERO;
+				this.numSP_TEDS.Minimum = (decimal)SPmin; 
+				decimal SPminTE = ZERO;
+				this.numSPTE_TCDS.Minimum = (decimal)SPminTE; 
+
+				decimal OFFLmin = TENxZERO;
+				this.numOffLevel_TEDS.Minimum = (decimal)OFFLmin;
+				decimal OFFLminTE = TENxZERO;
+				this.numOffLevel_TCDS.Minimum = (decimal)OFFLminTE;
+
+				decimal SPmax = HUNDRED;
+				this.numSP_TEDS.Maximum = (decimal)SPmax; 
+				decimal SPmaxTE = HUNDRED;
+				this.numSPTE_TCDS.Maximum = (decimal)SPmaxTE; 
+
+				decimal OFFLmax = HUNDREDxTEN;
+				this.numOffLevel_TEDS.Maximum = (decimal)OFFLmax; 
+				decimal OFFLmaxTE = HUNDREDxTEN;
+				this.numOffLevel_TCDS.Maximum = (decimal)OFFLmaxTE;
+			}
+			else
+			{
+				decimal SPmin = ONE;
+				this.numSP_TEDS.Minimum = (decimal)SPmin;
+				decimal SPminTE = ONE;
+				this.numSPTE_TCDS.Minimum = (decimal)SPminTE;
+
+				decimal OFFLmin = TENxONE;
+				this.numOffLevel_TEDS.Minimum = (decimal)OFFLmin;
+				decimal OFFLminTE = TENxONE;
+				this.numOffLevel_TCDS.Minimum = (decimal)OFFLminTE;
+
+				decimal SPmax = TEN;
+				this.numSP_TEDS.Maximum = (decimal)SPmax;
+				decimal SPmaxTE = TEN;
+				this.numSPTE_TCDS.Maximum = (decimal)SPmaxTE;
+
+				decimal OFFLmax = TENxTEN;
+				this.numOffLevel_TEDS.Maximum = (decimal)OFFLmax;
+				decimal OFFLmaxTE = TENxTEN;
+				this.numOffLevel_TCDS.Maximum = (decimal)OFFLmaxTE;
+			}
+			return label;
+		}
+
+		private string DeviceRecognizeNL()
+		{
+			sbyte tensComing;
+			sbyte unitsComing; 
+			string label;
+			string byte1;
+			string byte2;
+
+			// This repeats the status-byte decode from DeviceRecognition so lnm, hwnm and fwnm are
+			// refreshed; the label comes from MyDeviceAttachedType, which DeviceRecognition must
+			// have set first.
+			byte1 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
+			byte2 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
+			tensComing = (sbyte)System.Convert.ToChar(byte1[0]);
+			unitsComing = (sbyte)System.Convert.ToChar(byte2[0]);
+			n1 = System.Convert.ToInt32(tensComing) - 48;
+			int ansx = System.Convert.ToInt32(unitsComing) - 48;
+			n2 = ansx;
+			int ansy = ansx + (n1 * 16);
+			n3 = ansy;
+			lnm = (ansy / 64);  // shift right by 6
+			
+			hwnm = ansy % 8; //get hw
+			fwnm = ((ansy >> 3) & 0x07); //get fw
+
+			label = MyDeviceAttachedType;
+			if (label.Equals("Unknown")) 
+			{
+				return label;
+			}
+
+			label = label + "\n HW Revision: 0" + Convert.ToString(hwnm);
+			label = label + "\n FW Release: " + Convert.ToString(fwnm);
+			label = label + ".00";
+			return label;
+		}
+
+		//get language
+		private string GetLanguageVersion()
+		{
+			string label = "Unknown";
+			string byte1 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
+			// The language is taken only from lnm, so this gives a current answer only after one
+			// of the recognition methods has run. lnm values 0..3 cover both bits; any other value
+			// stays "Unknown".
+			int ans = lnm;
+			if(ans == 0x0) //00
+			{
+				label = "EN";
+			}
+			if(ans == 0x1) //01
+			{
+				label = "RU";
+			}
+			if(ans == 0x2) //10
+			{
+				label = "ES";
+			}
+			if(ans == 0x3) //11
+			{
+				label = "DA";
+			}
+
+			return label;
+		}
+
+		/// <summary>
+		/// True for the model labels whose set point handling is the single-set-point variant; any
+		/// label not listed, "Unknown" included, gives false.
+		/// </summary>
+		bool SetPointVersion()
+		{
+			bool Value = false;
+			if (MyDeviceAttachedType.Equals("TE1S") || MyDeviceAttachedType.Equals("T1EC"))
+			{
+				Value = true;
+			}
+			if (MyDeviceAttachedType.Equals("TG1S"))
+			{
+				Value = true;
+			}
+			if (MyDeviceAttachedType.Equals("DP1S") || MyDeviceAttachedType.Equals("D1EC"))
+			{
+				Value = true;
+			}
+			if (MyDeviceAttachedType.Equals("CO1S") || MyDeviceAttachedType.Equals("C1EC"))
+			{
+				Value = true;
+			}
+			if (MyDeviceAttachedType.Equals("AQ1S"))
+			{
+				Value = true;
+			}
+			if (MyDeviceAttachedType.Equals("RH1S"))
+			{
+				Value = true;
+			}
+			if (MyDeviceAttachedType.Equals("TC1S"))
+			{
+				Value = true;
+			}
+
+			return Value;
+		}
+
+		private void DeviceAttached()
+		{
+			// Resets bootloader and query state for the new device before anything is shown or
+			// queried.
+			bootloaderState = 0;
+			QueryThreadResults = 0;
+
+			deviceAttached = true;
+			this.btnDP.Select();
+
+			listBox1.Items.Clear();
+			enablePrint = true;
+
+			switch (UsbGlobals.language)
+			{
+				case Languages.EN:
+					listBox1.Items.Add("Device attached.");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.FP:
+					listBox1.Items.Add("Appareil connecté");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.DL:
+					listBox1.Items.Add("Apparat anschlossen");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.NL:
+					listBox1.Items.Add("Apparaat geconnecteerd");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.LT:
+					listBox1.Items.Add("Prietaisas prijungtas.");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.SP:
+					listBox1.Items.Add("Device attached.");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.RU:
+					listBox1.Items.Add("Устройство присоединено.");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				default:
+					listBox1.Items.Add("Device attached.");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+			}
+
+			string label = "";
+			// Must run before DeviceRecognizeNL and SetPointVersion, which both rely on the fields
+			// it sets.
+			label = DeviceRecognition();
+
+			enablePrint = true;
+			switch (UsbGlobals.language)
+			{
+				case Languages.EN:
+					listBox1.Items.Add("Device is " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.FP:
+					listBox1.Items.Add("Appareil est " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.DL:
+					listBox1.Items.Add("Apparat ist " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.NL:
+					listBox1.Items.Add("Apparaat is " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.LT:
+					listBox1.Items.Add("Prietaisas yra " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.SP:
+					listBox1.Items.Add("Device is " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				case Languages.RU:
+					listBox1.Items.Add("Устройство - " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+				default:
+					listBox1.Items.Add("Device is " + label + ".");
+					listBox1.SelectedIndex = listBox1.Items.Count - 1;
+					enablePrint = false;
+					break;
+			}
+
+			label = DeviceRecognizeNL();
+			switch (UsbGlobals.language)
+			{
+				case Languages.EN:
+					lblDevice.Text = " Device is " + label;
+					break;
+				case Languages.FP:
+					lblDevice.Text = " L'appareil est " + label;
+					break;
+				case Languages.DL:
+					lblDevice.Text = " Apparat ist " + label;
+					break;
+				case Languages.NL:
+					lblDevice.Text = " Apparaat is " + label;
+					break;
+				case Languages.LT:
+					lblDevice.Text = " Prietaisas yra " + label;
+					break;
+				case Languages.SP:
+					lblDevice.Text = " Device is " + label;
+					break;
+				case Languages.RU:
+					lblDevice.Text = " Устройство - " + label;
+					break;
+				default:
+					lblDevice.Text = " Device is " + label;
+					break;
+			}
+			
+			this.panelDevice.Visible = true;
+			this.pbSen4.Visible = true;
+
+			sp1 = SetPointVersion();
+			// Starts a query thread only if none is running, after a 1000 ms pause on the UI
+			// thread.
+			if ((QueryThread == null) || ((QueryThread != null) && (!QueryThread.IsAlive)))
+			{
+				UsbGlobals.Sleep(1000u);
+				QueryThread = new Thread(QueryThreadStart);
+				QueryThread.Start();
+			}	
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace _garraRa.Properties
+{
+    internal sealed class Settings
+    {
+        private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e)
+        {
+        }
+
+        private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace AppManager;
+
+internal class TrayIcon : IDisposable
+{
+    private readonly NotifyIcon notifyIcon;
+    public int Timeout { get; set; } = 5000;
+
+    public TrayIcon(string appName, Icon icon)
+    {
+        notifyIcon = new NotifyIcon();
+        notifyIcon.Icon = new Icon("3SMcenter.ico");
+        notifyIcon.Text = "3SMcenter";
+        notifyIcon.Visible = true;
+        notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
+        notifyIcon.BalloonTipTitle = "3SM Center";
+    }
+
+    internal void ShowToast(string text)
+    {
+        notifyIcon.BalloonTipText = text;
+        notifyIcon.ShowBalloonTip(Timeout);
+    }
+
+    // Dispose method to clean up the NotifyIcon
+    public void Dispose()
+    {
+        notifyIcon.Dispose();
+    }
+}
