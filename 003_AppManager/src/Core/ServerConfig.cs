@@ -21,3 +21,11 @@ public class ServerConfig : XmlSerializationBase
     /// </summary>
     public string Name { get; set; } = string.Empty;
 }
+
+/// <summary>
+/// One file of the update, listed in ServerConfig.xml; it is fetched as Name + ".deploy".
+/// </summary>
+public class ServerConfigFile
+{
+    public string Name { get; set; } = string.Empty;
+}

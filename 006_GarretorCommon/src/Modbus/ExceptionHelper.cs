@@ -4,12 +4,12 @@ static class ExceptionHelper
 {
     private static readonly Dictionary<ExceptionCode, string> _descriptions = new()
     {
-            { ExceptionCode.Exception1, "Exception 1: Device doesn't support this command" },
-            { ExceptionCode.Exception2, "Exception 2: Invalid data address" },
-            { ExceptionCode.Exception3, "Exception 3: Invalid data value" },
-            { ExceptionCode.Exception4, "Exception 4: Execution of modbus function failed" },
-            { ExceptionCode.Exception5, "Exception 5: Execution of modbus function failed" },
-            { ExceptionCode.Exception6, "Exception 6: Execution of modbus function failed" },
+            { ExceptionCode.IllegalFunction, "Exception 1: Device doesn't support this command" },
+            { ExceptionCode.IllegalDataAddress, "Exception 2: Invalid data address" },
+            { ExceptionCode.IllegalDataValue, "Exception 3: Invalid data value" },
+            { ExceptionCode.ServerDeviceFailure, "Exception 4: Execution of modbus function failed" },
+            { ExceptionCode.Acknowledge, "Exception 5: Execution of modbus function failed" },
+            { ExceptionCode.ServerDeviceBusy, "Exception 6: Execution of modbus function failed" },
         };
 
     public static string GetDescription(byte exceptionCode)

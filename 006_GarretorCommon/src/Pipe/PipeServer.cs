@@ -31,7 +31,7 @@ public class PipeServer
         // awaited before the next wait. The loop never ends, so this task never completes.
         while(true)
         {
-            using var server = new NamedPipeServerStream(pipeName, PipeDirection.In, NamedPipeServerStream.MaxAllowedServerInstances, PipeTransmissionMode.Message, PipeOptions.Asynchronous);
+            using var server = new NamedPipeServerStream(pipeName, PipeDirection.In, NamedPipeServerStream.MaxAllowedServerInstances, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
 
             await server.WaitForConnectionAsync();
             using var reader = new StreamReader(server, Encoding.UTF8);

@@ -86,12 +86,12 @@ namespace Garretor.UIControls.WinForms
                     }
                 case NotifyCollectionChangedAction.Reset:
                     ApplyFilter();
-                    OnListChanged(new(ListChangedType.Reset));
+                    OnListChanged(new(ListChangedType.Reset, -1));
                     break;
                 // Replace and Move are handled by a full rebuild and reset.
                 default:
                     ApplyFilter();
-                    OnListChanged(new(ListChangedType.Reset));
+                    OnListChanged(new(ListChangedType.Reset, -1));
                     break;
             }
         }
