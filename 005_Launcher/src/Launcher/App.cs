@@ -77,8 +77,8 @@ namespace Launcher
             // The server starts before migration so later instances can still reach this one while
             // its message boxes are open.
             PipeServer server = new(PipeName);
-            _ = server.AddMessageListener("show", () => Dispatcher.InvokeAsync(BringMainWindowToFront).Task);
-            _ = server.AddMessageListener("shutdown", () => Dispatcher.InvokeAsync(Current.Shutdown).Task);
+            server.AddMessageListener("show", () => Dispatcher.InvokeAsync(BringMainWindowToFront).Task);
+            server.AddMessageListener("shutdown", () => Dispatcher.InvokeAsync(Current.Shutdown).Task);
             _ = server.StartAsync();
 
             // Check for pre-5.7 structure and migrate if needed
@@ -137,6 +137,8 @@ namespace Launcher
                 _ = MessageBox.Show("Could not start: " + uri.LocalPath + "!");
             }
         }
+
+        private void BringMainWindowToFront() => MainWindow.BringToFront();
 
         private void CreateAndRunMainWindow()
         {
