@@ -111,16 +111,27 @@ namespace Garretor.UIControls.WinForms.CustomButtons
 
         #region Painting
         /// <summary>
-        /// The corners outside the rounded outline take the parent's colour.
+        /// The corners outside the rounded outline show the parent's background, shifted to this
+        /// button's place, as a transparent control's would.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
-            pevent.Graphics.Clear(Parent != null ? Parent.BackColor : BackColor);
+            if (Parent == null)
+            {
+                base.OnPaintBackground(pevent);
+                return;
+            }
+            GraphicsState state = pevent.Graphics.Save();
+            pevent.Graphics.TranslateTransform(-Left, -Top);
+            InvokePaintBackground(Parent, new PaintEventArgs(pevent.Graphics, Bounds));
+            pevent.Graphics.Restore(state);
         }
 
         protected override void OnPaint(PaintEventArgs pevent)
         {
             Graphics g = pevent.Graphics;
+            // Button is Opaque, so the background is not painted before OnPaint.
+            OnPaintBackground(pevent);
             // A button 1 pixel wide or high keeps only the parent's colour.
             if ((Width <= 2) || (Height <= 2))
                 return;
