@@ -132,7 +132,7 @@ namespace Garretor.UIControls.WinForms.CustomButtons
             Graphics g = pevent.Graphics;
             // Button is Opaque, so the background is not painted before OnPaint.
             OnPaintBackground(pevent);
-            // A button 1 pixel wide or high keeps only the parent's colour.
+            // A button 2 pixels or less wide or high keeps only the background.
             if ((Width <= 2) || (Height <= 2))
                 return;
 
