@@ -71,13 +71,19 @@ abstract class FunctionBase<TParameters>
     }
     /// <summary>
     /// Reads exactly response.Length bytes. A short or late reply raises a timeout from ReadByte,
-    /// which the caller's catch turns into an error message.
+    /// which the caller's catch turns into an error message. An exception reply (id, function |
+    /// 0x80, code, CRC) is five bytes long and raises its description.
     /// </summary>
     private void GetResponse(SerialPort port, byte[] response)
     {
         for(var i = 0; i < response.Length; i++)
         {
             response[i] = (byte)port.ReadByte();
+            if(i == 2 && (response[1] & (byte)FunctionCode.ExceptionMask) != 0)
+            {
+                var exception = new byte[] { response[0], response[1], response[2], (byte)port.ReadByte(), (byte)port.ReadByte() };
+                throw new InvalidOperationException(IsFrameValid(exception) ? ExceptionHelper.GetDescription(response[2]) : "CRC mismatch");
+            }
         }
     }
 
