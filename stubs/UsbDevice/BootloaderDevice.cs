@@ -116,7 +116,9 @@ namespace ClassExUSBIO
 					// This device shows no configuration region, so there is nothing to unlock.
 					break;
 				case ERASE_DEVICE:
-					// The parameters region is written in place; an erase clears the firmware.
+					// The parameters region is written in place; an erase clears the firmware, and
+					// like a flash erase it takes a while.
+					System.Threading.Thread.Sleep(500);
 					for (int r = 0; r < memory.Length; r++)
 					{
 						if (layout[r, 0] != 4)
