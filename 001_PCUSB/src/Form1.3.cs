@@ -54,7 +54,7 @@ namespace PCUSB
 				last_memoryRegion = memoryRegionsDetected;
 				for(int i = 0; i < memoryRegionsDetected; i++)
 				{
-					if(memoryRegions[i].IsValid == 1) //This is a bootloaded firmware image?
+					if(((MEMORY_REGION*)memoryRegions)[i].IsValid == 1) //This is a bootloaded firmware image?
 					{
 						first_memoryRegion = (byte)i;
 						last_memoryRegion = (byte)(i + 1);

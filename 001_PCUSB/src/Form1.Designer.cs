@@ -6,7 +6,6 @@ using System.Threading;
 using ClassExUSBIO;
 using ClassExMonthCalendar;
 using ClassCMyDGV;
-using BB;
 
 namespace PCUSB
 {
