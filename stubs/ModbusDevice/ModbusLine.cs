@@ -1,6 +1,7 @@
 // Test side of the Modbus device stand-in: starts socat (a pty pair) and modbus_device.py on one
 // end, so a test opens PortName like a serial port; Dispose stops both. Linked into the tests.
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 
 namespace ModbusDevice;
 
@@ -11,6 +12,21 @@ internal sealed class ModbusLine : IDisposable
 
     /// <summary>The end a program opens as its serial port.</summary>
     public string PortName => Path.Combine(dir, "ttyClient");
+
+    [DllImport("__Internal")]
+    static extern void mono_dllmap_insert(IntPtr assembly, string dll, string? func, string tdll, string? tfunc);
+
+    /// <summary>
+    /// Mono's SerialPort sets DTR with an ioctl that a pty refuses, so opening one fails; this maps
+    /// that one call to isatty (true on a pty), as README's MONO_CONFIG does for a manual run.
+    /// </summary>
+    static ModbusLine()
+    {
+        if (Type.GetType("Mono.Runtime") == null)
+            return;
+        mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libc.so.6", "isatty");
+        mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", null, "libMonoPosixHelper.so", null);
+    }
 
     public ModbusLine()
     {
