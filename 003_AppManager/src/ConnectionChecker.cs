@@ -27,8 +27,10 @@ internal static class ConnectionChecker
         }
     }
 
-    public static async Task<bool> IsInternetAvailableAsync() =>
-        await IsUriAvailableAsync("https://www.google.com");
+    public const string DefaultCheckUri = "https://www.google.com";
+
+    public static async Task<bool> IsInternetAvailableAsync(AppManagerSettings settings) =>
+        await IsUriAvailableAsync(settings.ConnectionCheckUri);
 
     private static bool IsNetworkAvailable()
     {

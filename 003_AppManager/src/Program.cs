@@ -20,6 +20,9 @@ internal class Program
             return;
         }
 
+        // Mono's NotifyIcon is a Control, which would install a sync context that the blocked main thread never runs
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+
         // Create a new tray icon with a simple text
         TrayIcon trayIcon = new("3SMcenter", new Icon("3SMcenter.ico"));
 
@@ -67,7 +70,7 @@ internal class Program
                 );
             }
         }
-        else if (!await ConnectionChecker.IsInternetAvailableAsync())
+        else if (!await ConnectionChecker.IsInternetAvailableAsync(AppSettings.Current))
         {
             trayIcon.ShowToast("No internet connection – unable to check for updates.");
         }

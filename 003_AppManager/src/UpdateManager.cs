@@ -161,7 +161,7 @@ internal class UpdateManager
         {
             if (file.IndexOf(".deploy") > -1)
             {
-                string relative = file.Replace(sourceDir, "").Replace(".deploy", "").TrimStart('\\');
+                string relative = file.Replace(sourceDir, "").Replace(".deploy", "").TrimStart('\\', '/');
                 string targetPath = Path.Combine(targetDir, relative);
                 if (File.Exists(targetPath))
                 {
