@@ -21,6 +21,8 @@ internal class TrayIcon : IDisposable
     {
         notifyIcon.BalloonTipText = text;
         notifyIcon.ShowBalloonTip(Timeout);
+        // Mono draws the balloon as a window of the calling thread, which only paints when that thread pumps
+        Application.DoEvents();
     }
 
     // Dispose method to clean up the NotifyIcon

@@ -1,7 +1,0 @@
-using Xunit;
-namespace AppManager.Tests;
-public class SmokeTests
-{
-    [Fact]
-    public void Runs() => Assert.Equal(1, 1);
-}
