@@ -753,6 +753,7 @@ namespace PCUSB
 		{
 			dgvST.CurrentCell.Selected = false;
 			FlagLeaveST = true;
+			gridInside = null;
 			FlagNewST = 0;
 		}
 
@@ -764,6 +765,7 @@ namespace PCUSB
 			}
 			FlagLeaveEX = true;
 			FlagNewEX = 0;
+			gridInside = null;
 		}
 
 		private void dgvST_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)

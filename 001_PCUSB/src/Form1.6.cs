@@ -351,14 +351,23 @@ namespace PCUSB
 
         #endregion ----------  Enter Key Control  ------------
 
+        // Under Mono, every focus move between a grid and its editing control raises the grid's
+        // Enter again (Leave only comes when focus leaves the grid): the grid that focus is in is
+        // kept here so that only a real entry moves to the first cell.
+        private Control gridInside;
+
         private void dgvPR_Enter(object sender, EventArgs e)
         {
+            if (gridInside == dgvPR) { return; }
+            gridInside = dgvPR;
             dgvPR.CurrentCell = dgvPR.Rows[0].Cells[0];
             dgvPR.CurrentCell = dgvPR.Rows[0].Cells[1];
         }
 
         private void dgvST_Enter(object sender, EventArgs e)
         {
+            if (gridInside == dgvST) { return; }
+            gridInside = dgvST;
             dgvST.CurrentCell = dgvST.Rows[0].Cells[0];
             dgvST.CurrentCell = dgvST.Rows[0].Cells[1];
         }
@@ -368,8 +377,9 @@ namespace PCUSB
        /// </summary>
        private void dgvEX_Enter(object sender, EventArgs e)
         {
-            if (dgvEX.RowCount != 0)
+            if (dgvEX.RowCount != 0 && gridInside != dgvEX)
             {
+                gridInside = dgvEX;
                 dgvEX.CurrentCell = dgvEX.Rows[0].Cells[0];
                 dgvEX.CurrentCell = dgvEX.Rows[0].Cells[1];
             }

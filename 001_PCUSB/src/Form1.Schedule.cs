@@ -364,6 +364,7 @@ namespace PCUSB
 				dgvPR.CurrentCell.Selected = false;
 			}
 			FlagNewPR = 0;
+			gridInside = null;
 			UpdateRangePR();
 			UpdateRangeST();
 		}
