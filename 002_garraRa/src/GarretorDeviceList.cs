@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection.Metadata;
 using System.Runtime.Serialization.Formatters;
 using System.Windows;
-using static _garraRa.DeviceProfile;
+using _garraRa.DeviceProfile;
 using static _garraRa.DeviceProfile.LegacyDeviceProfile;
 
 namespace _garraRa
@@ -31,7 +30,7 @@ namespace _garraRa
             // A duplicate version is reported and dropped, so the first one registered stays.
             if (Versions.ContainsKey(deviceVersion.FirmwareVersion))
             {
-                System.Windows.MessageBox.Show($"Version {deviceVersion.FirmwareVersion} of {deviceVersion.DeviceName} (device type {deviceVersion.DeviceType}) already exists!", "DEVICE VERSION ERROR");
+                System.Windows.Forms.MessageBox.Show($"Version {deviceVersion.FirmwareVersion} of {deviceVersion.DeviceName} (device type {deviceVersion.DeviceType}) already exists!", "DEVICE VERSION ERROR");
             }
             else
             {

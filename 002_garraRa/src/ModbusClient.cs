@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.IO.Pipes;
+using Garretor.Common;
+using Garretor.Common.Pipe;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -14,15 +17,52 @@ namespace _garraRa
     internal class NativeMethods
     {
         public const int HWND_BROADCAST = 0xffff;
-        [DllImport("user32")]
-        public static extern bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam);
-        [DllImport("user32")]
-        public static extern int RegisterWindowMessage(string message);
+        /// <summary>
+        /// Mono has no user32, keeps window messages inside one process and does not share a named
+        /// mutex between processes; there this module's pipe finds the running copy and carries
+        /// the "show" instead.
+        /// </summary>
+        static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+        internal static readonly string PipeName = PipeRegistry.PipePrefix + SuiteInfo.Modules.ModbusApp;
+        [DllImport("user32", EntryPoint = "PostMessage")]
+        static extern bool PostMessageUser32(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam);
+        [DllImport("user32", EntryPoint = "RegisterWindowMessage")]
+        static extern int RegisterWindowMessageUser32(string message);
+
+        public static bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam)
+        {
+            if (!IsMono)
+                return PostMessageUser32(hwnd, msg, wparam, lparam);
+            PipeClient.SendMessageAsync(PipeName, PipeRegistry.ShowCommand).GetAwaiter().GetResult();
+            return true;
+        }
+
+        public static int RegisterWindowMessage(string message) => IsMono ? 0x8000 : RegisterWindowMessageUser32(message);
+
         /// <summary>
         /// The same string yields the same message id in every process, so both copies agree on
         /// WM_SHOWME.
         /// </summary>
         public static readonly int WM_SHOWME = RegisterWindowMessage("WM_SHOWME");
+
+        /// <summary>
+        /// On Mono: true when a first copy listens on this module's pipe.
+        /// </summary>
+        public static bool IsAnotherCopyRunning()
+        {
+            if (!IsMono)
+                return false;
+            try
+            {
+                using var client = new NamedPipeClientStream(".", PipeName, PipeDirection.Out);
+                client.Connect(200);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
     }
 
     public class PseudoButton

@@ -1,4 +1,3 @@
-using _garraRa.Wpf.ViewModel;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -6,7 +5,6 @@ using Microsoft.Extensions.Options;
 using System;
 using System.Configuration;
 using System.Threading;
-using System.Windows;
 
 namespace _garraRa
 {
@@ -32,7 +30,7 @@ namespace _garraRa
         static void Main()
         {
             // limiting the number of program executions
-            if (mutex.WaitOne(TimeSpan.Zero, true))
+            if (mutex.WaitOne(TimeSpan.Zero, true) && !NativeMethods.IsAnotherCopyRunning())
             {
                 //starting of GUI components
                 ApplicationConfiguration.Initialize();
@@ -78,26 +76,8 @@ namespace _garraRa
                         // Register services
                         services.AddSingleton<IPreferencesService, PreferencesService>();
                         
-                        // Register SettingsViewModel
-                        services.AddTransient<SettingsViewModel>();
-
                         // Register WinForms windows
                         services.AddSingleton<MainForm>();
-                        
-                        // Register single WPF Application instance
-                        services.AddSingleton<Application>(provider =>
-                        {
-                            if (Application.Current == null)
-                            {
-                                // OnExplicitShutdown keeps the WPF Application alive when its
-                                // windows close. Only one may exist per AppDomain, so an existing
-                                // Application.Current is reused instead of creating a second.
-                                return new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
-                            }
-
-                            Application.Current.ShutdownMode = ShutdownMode.OnExplicitShutdown;
-                            return Application.Current;
-                        });
                     });
 
         #endregion
