@@ -20,6 +20,15 @@ namespace ClassCMyDGV
 			}
 			return base.ProcessDialogKey(keyData);
 		}
+
+		/// <summary>
+		/// A key the form's KeyDown handler has handled is not handled again: Mono's OnKeyDown
+		/// would otherwise run the grid's own Enter move after the handler's.
+		/// </summary>
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+		{
+			return e.Handled || base.ProcessDataGridViewKey(e);
+		}
 	}
 }
 
