@@ -16,19 +16,19 @@ namespace PCUSB
 	/// 104-113 the 5 text fields of Tenths(), 2 bytes each, in tenths
 	/// 114     input flags: 1 max. ventilation, 2 current input, 4 digital output, 8 input current,
 	///         16 output current (the second button of each radio pair)
-	/// 128-163 presets: 2 presets x 2 rows x 3 ranges
-	/// 164-289 switching times: 7 days x 2 rows x 3 ranges
-	/// 290-1339 exceptions: 50 x (date: day, month, year - 2000, BCD; FF FF FF = free; then
-	///         2 rows x 3 ranges)
-	/// A range is 3 bytes, one program word: start hour, start minute, end hour, end minute in
-	/// bits 0-4, 5-10, 11-15, 16-21; hour 24 (or anything out of range, as in a blank region)
-	/// is "--:--". A value out of its control's range is brought into it when read.
+	/// 128-253 switching times, Monday first (the presets are their days' times): 7 days x
+	///         2 grid rows x 3 ranges
+	/// 256-1305 exceptions in date order: 50 x (date: day, month, year - 2000, BCD; FF FF FF =
+	///         free; then 2 rows x 3 ranges)
+	/// A range is 3 bytes, one program word: start and end in minutes of the day, bits 0-10 and
+	/// 11-21; 1440, or anything above it as in a blank region, is "--:--". A value out of its
+	/// control's range is brought into it when read.
 	/// </summary>
 	public unsafe partial class Form1
 	{
 		private const int MapCodes = 0, MapClock = 4, MapNumbers = 16, MapCombos = 96, MapTenths = 104,
-			MapFlags = 114, MapPresets = 128, MapSwitchingTimes = 164, MapExceptions = 290, MapSize = 1340;
-		private const int RangeBytes = 3, RowsBytes = 2 * 3 * RangeBytes, ExceptionBytes = 3 + RowsBytes;
+			MapFlags = 114, MapSwitchingTimes = 128, MapExceptions = 256, MapSize = 1306;
+		private const int RangeBytes = 3, TimesBytes = 6 * RangeBytes, ExceptionBytes = 3 + TimesBytes;
 
 		/// <summary>True while the map fills the window, so the panels' handlers leave the values as read.</summary>
 		private bool mappingParameters;
@@ -243,69 +243,86 @@ namespace PCUSB
 			}
 		}
 
-		private static int PackRange(_TIME start, _TIME end)
+		/// <summary>
+		/// The seven days' switching times (a preset is the times of its days) and the 50
+		/// exceptions, as the schedule keeps them; read back, the grids show them again.
+		/// </summary>
+		private void MapSchedule(byte[] image, bool toImage)
 		{
-			return start.hour | start.minute << 5 | end.hour << 11 | end.minute << 16;
-		}
-
-		private static _TIME UnpackTime(int word, int shift)
-		{
-			_TIME time;
-			time.hour = (byte)(word >> shift & 0x1F);
-			time.minute = (byte)(word >> (shift + 5) & 0x3F);
-			if (time.hour > 23 || time.minute > 59)
+			for (int day = 0; day < 7; day++)
 			{
-				time.hour = 24;
-				time.minute = 0;
+				MapTimes(image, MapSwitchingTimes + day * TimesBytes, toImage, ST_times[day]);
 			}
-			return time;
+			for (int i = 0; i < 50; i++)
+			{
+				int at = MapExceptions + i * ExceptionBytes;
+				MapExceptionDate(image, at, toImage, ref EX_dates[i]);
+				MapTimes(image, at + 3, toImage, EX_times[i]);
+			}
+			if (toImage)
+			{
+				return;
+			}
+			if (cmbPreset.SelectedIndex < 0)
+			{
+				cmbPreset.SelectedIndex = 0;
+			}
+			else
+			{
+				cmbPreset_SelectedIndexChanged(cmbPreset, EventArgs.Empty);
+			}
+			if (cmbDOW.SelectedIndex < 0)
+			{
+				cmbDOW.SelectedIndex = 0;
+			}
+			else
+			{
+				cmbDOW_SelectedIndexChanged(cmbDOW, EventArgs.Empty);
+			}
+			grbExceptions_Leave(grbExceptions, EventArgs.Empty);
 		}
 
-		/// <summary>Two rows of three ranges, as a grid's columns 1 to 6 hold them.</summary>
-		private void MapRows(byte[] image, int offset, bool toImage, string[,] rows)
+		/// <summary>12 times in minutes (1440 unused), two to a range of 3 bytes.</summary>
+		private static void MapTimes(byte[] image, int offset, bool toImage, int[] times)
 		{
-			for (int row = 0; row < 2; row++)
+			for (int range = 0; range < 6; range++)
 			{
-				for (int range = 0; range < 3; range++)
+				int at = offset + range * RangeBytes;
+				if (toImage)
 				{
-					int at = offset + (row * 3 + range) * RangeBytes;
-					if (toImage)
-					{
-						_TIME start, end;
-						StringToTime(&start, rows[row, 2 * range] ?? "--:--");
-						StringToTime(&end, rows[row, 2 * range + 1] ?? "--:--");
-						int word = PackRange(start, end);
-						image[at] = (byte)word;
-						image[at + 1] = (byte)(word >> 8);
-						image[at + 2] = (byte)(word >> 16);
-					}
-					else
-					{
-						int word = image[at] | image[at + 1] << 8 | image[at + 2] << 16;
-						_TIME start = UnpackTime(word, 0), end = UnpackTime(word, 11);
-						rows[row, 2 * range] = TimeToString(start.hour, start.minute);
-						rows[row, 2 * range + 1] = TimeToString(end.hour, end.minute);
-					}
+					int word = Minutes(times[2 * range]) | Minutes(times[2 * range + 1]) << 11;
+					image[at] = (byte)word;
+					image[at + 1] = (byte)(word >> 8);
+					image[at + 2] = (byte)(word >> 16);
+				}
+				else
+				{
+					int word = image[at] | image[at + 1] << 8 | image[at + 2] << 16;
+					times[2 * range] = Minutes(word & 0x7FF);
+					times[2 * range + 1] = Minutes(word >> 11 & 0x7FF);
 				}
 			}
 		}
 
-		private void MapExceptionDate(byte[] image, int offset, bool toImage, ref DateTime? date)
+		private static int Minutes(int minutes)
 		{
+			return minutes < 0 || minutes > 1440 ? 1440 : minutes;
+		}
+
+		/// <summary>An exception date as BCD day, month and year - 2000; FF FF FF (DateTime.MinValue) is a free slot.</summary>
+		private void MapExceptionDate(byte[] image, int offset, bool toImage, ref DateTime date)
+		{
+			bool free = date == DateTime.MinValue;
 			if (toImage)
 			{
-				image[offset] = date.HasValue ? HEX2BCD((byte)date.Value.Day) : byte.MaxValue;
-				image[offset + 1] = date.HasValue ? HEX2BCD((byte)date.Value.Month) : byte.MaxValue;
-				image[offset + 2] = date.HasValue ? HEX2BCD((byte)(date.Value.Year - 2000)) : byte.MaxValue;
+				image[offset] = free ? byte.MaxValue : HEX2BCD((byte)date.Day);
+				image[offset + 1] = free ? byte.MaxValue : HEX2BCD((byte)date.Month);
+				image[offset + 2] = free ? byte.MaxValue : HEX2BCD((byte)(date.Year - 2000));
 				return;
 			}
 			byte day = BCD2HEX(image[offset]), month = BCD2HEX(image[offset + 1]);
 			uint year = 2000u + BCD2HEX(image[offset + 2]);
-			date = image[offset] != byte.MaxValue && IsValidDay(year, month, day) ? new DateTime((int)year, month, day) : (DateTime?)null;
-		}
-
-		private void MapSchedule(byte[] image, bool toImage)
-		{
+			date = image[offset] != byte.MaxValue && IsValidDay(year, month, day) ? new DateTime((int)year, month, day) : DateTime.MinValue;
 		}
 
 		/// <summary>The region's data bytes, in the map's order.</summary>

@@ -62,7 +62,7 @@ namespace PCUSB
 			{
 				SetWord(image, MapNumbers + 2 * i, (int)(values[i] * (decimal)Math.Pow(10, numbers[i].DecimalPlaces)));
 			}
-			for (int n = MapPresets; n < MapSize; n++)
+			for (int n = MapSwitchingTimes; n < MapSize; n++)
 			{
 				image[n] = byte.MaxValue;
 			}
