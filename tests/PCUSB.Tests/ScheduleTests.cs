@@ -188,7 +188,9 @@ public class ScheduleTests
 			PickDate(form, Day1);
 			Type(Get<DataGridView>(form, "dgvEX"), "09:00", "17:00");
 			Call(form, "btnConfirmEX_Click", null, EventArgs.Empty);
-			PickDate(form, Day3);
+			// The date box takes a date as the calendar does.
+			Get<DateTimePicker>(form, "dpEX").Value = Day3;
+			Call(form, "dpEX_KeyPress", null, new KeyPressEventArgs('\r'));
 			PickDate(form, Day2);
 
 			Assert.Equal(new[] { Day2, Day1, Day3 }.Select(d => d.ToString("dd MMM yyyy")), Get<ComboBox>(form, "cmbEX").Items.Cast<string>());
