@@ -30,7 +30,7 @@ namespace PCUSB
 			MapFlags = 114, MapSwitchingTimes = 128, MapExceptions = 256, MapSize = 1306;
 		private const int RangeBytes = 3, TimesBytes = 6 * RangeBytes, ExceptionBytes = 3 + TimesBytes;
 
-		/// <summary>True while the map fills the window, so the panels' handlers leave the values as read.</summary>
+		/// <summary>True while the map runs, so the panels' handlers leave the values as read or shown.</summary>
 		private bool mappingParameters;
 
 		private NumericUpDown[] Numbers()
@@ -67,7 +67,7 @@ namespace PCUSB
 		/// </summary>
 		private void MapParameters(byte[] image, bool toImage, bool withClock)
 		{
-			mappingParameters = !toImage;
+			mappingParameters = true;
 			try
 			{
 				MapCode(image, MapCodes, toImage, txtUCode, ref new_ucode);
@@ -180,11 +180,19 @@ namespace PCUSB
 			decimal scale = (decimal)Math.Pow(10, box.DecimalPlaces);
 			if (toImage)
 			{
+				// Under Mono a typed number stays in the text until the box takes it, so the
+				// number shown is taken here.
+				decimal shown;
+				if (decimal.TryParse(box.Text, out shown))
+				{
+					box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, shown));
+				}
 				SetWord(image, offset, (int)(box.Value * scale));
 			}
 			else
 			{
 				box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, Word(image, offset) / scale));
+				box.Text = box.Value.ToString();
 			}
 		}
 

@@ -96,7 +96,8 @@ public class ParameterTests
 		Number(form, "numSP_CODS").Value = 850;
 		Number(form, "numOffLevel_CODS").Value = 120;
 		Number(form, "numMaxSpeed_CODS").Value = 90;
-		Number(form, "nudKickstart").Value = 7;
+		// Typed: under Mono the box shows the text before its Value takes it.
+		Number(form, "nudKickstart").Text = "7";
 		Get<ComboBox>(form, "cmbMode_CODS").SelectedIndex = 1;
 		Get<RadioButton>(form, "rbCurrent").Checked = true;
 		TextBox code = Get<TextBox>(form, "txtUCode");
