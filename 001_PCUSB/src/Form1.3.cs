@@ -371,16 +371,15 @@ namespace PCUSB
 			//get hw version
 			string low = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
 			string high = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
-			// The last two characters of MyDeviceAttached are read as two digits, each taken as
-			// its character code minus 48, so only '0'..'9' give 0..9; a hex letter gives a larger
-			// value.
+			// The last two characters of MyDeviceAttached are the two hex digits of the status
+			// byte.
 			sbyte tensComing = (sbyte)System.Convert.ToChar(low[0]);
 			sbyte unitsComing = (sbyte)System.Convert.ToChar(high[0]);
-			n1 = System.Convert.ToInt32(tensComing) - 48;
-			int ansx = System.Convert.ToInt32(unitsComing) - 48;
+			n1 = (int)StringToHex(low);
+			int ansx = (int)StringToHex(high);
 			n2 = ansx;
-			// The two digits form one status byte, tens digit as the high nibble: "5A" is not
-			// handled, but "57" gives 5*16+7 = 87.
+			// The two digits form one status byte, tens digit as the high nibble: "57" gives
+			// 5*16+7 = 87.
 			int ansy = ansx + (n1 * 16);
 			n3 = ansy;
 			// Bits 6-7 hold the language index, read back by GetLanguageVersion: 87/64 = 1.
@@ -477,8 +476,8 @@ namespace PCUSB
 			byte2 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
 			tensComing = (sbyte)System.Convert.ToChar(byte1[0]);
 			unitsComing = (sbyte)System.Convert.ToChar(byte2[0]);
-			n1 = System.Convert.ToInt32(tensComing) - 48;
-			int ansx = System.Convert.ToInt32(unitsComing) - 48;
+			n1 = (int)StringToHex(byte1);
+			int ansx = (int)StringToHex(byte2);
 			n2 = ansx;
 			int ansy = ansx + (n1 * 16);
 			n3 = ansy;
@@ -580,7 +579,7 @@ namespace PCUSB
 			listBox1.Items.Clear();
 			enablePrint = true;
 
-			switch (UsbGlobals.language)
+			switch (Module1.gu)
 			{
 				case Languages.EN:
 					listBox1.Items.Add("Device attached.");
@@ -630,7 +629,7 @@ namespace PCUSB
 			label = DeviceRecognition();
 
 			enablePrint = true;
-			switch (UsbGlobals.language)
+			switch (Module1.gu)
 			{
 				case Languages.EN:
 					listBox1.Items.Add("Device is " + label + ".");
@@ -675,7 +674,7 @@ namespace PCUSB
 			}
 
 			label = DeviceRecognizeNL();
-			switch (UsbGlobals.language)
+			switch (Module1.gu)
 			{
 				case Languages.EN:
 					lblDevice.Text = " Device is " + label;

@@ -70,7 +70,7 @@ namespace PCUSB
 		public static int eu;
 
 		/// <summary>A read starts only while this is 1.</summary>
-		public static int hb = 1;
+		public static int hb;
 
 		public static unsafe void* malloc(uint size)
 		{

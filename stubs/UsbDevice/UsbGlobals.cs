@@ -55,6 +55,8 @@ namespace ClassExUSBIO
 			{
 				return 0;
 			}
+			// A full-speed HID interrupt endpoint takes one report a millisecond.
+			Thread.Sleep(1);
 			device.Write(report);
 			return report.Length;
 		}
