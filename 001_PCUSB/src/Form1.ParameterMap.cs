@@ -100,14 +100,13 @@ namespace PCUSB
 				TextBox[] tenths = Tenths();
 				for (int i = 0; i < tenths.Length; i++)
 				{
-					int max = tenths[i].MaxLength == 3 ? 99 : 999;
 					if (toImage)
 					{
-						SetWord(image, MapTenths + 2 * i, (int)Math.Round(Math.Min(TenthsValue(tenths[i]), max / 10m) * 10));
+						SetWord(image, MapTenths + 2 * i, TenthsShown(tenths[i]));
 					}
 					else
 					{
-						ShowTenths(tenths[i], Math.Min((ushort)Word(image, MapTenths + 2 * i), max));
+						ShowTenths(tenths[i], Math.Min((ushort)Word(image, MapTenths + 2 * i), MaxTenths(tenths[i])));
 					}
 				}
 				RadioButton[] second = SecondRadioButtons();
@@ -138,6 +137,13 @@ namespace PCUSB
 		{
 			if (toImage)
 			{
+				// The code shown, cleaned as its Validating handler cleans it, even where the box
+				// has not been left yet.
+				string clean = CleanCode(box.Text);
+				if (clean != "****")
+				{
+					code = int.Parse(clean) % 10000;
+				}
 				image[offset] = HEX2BCD((byte)(code / 100));
 				image[offset + 1] = HEX2BCD((byte)(code % 100));
 			}
@@ -207,15 +213,21 @@ namespace PCUSB
 			image[offset + 1] = (byte)(value >> 8);
 		}
 
-		/// <summary>A text field's number; one that does not parse counts as 0.</summary>
-		private static decimal TenthsValue(TextBox box)
+		/// <summary>The most a tenths field's length holds: 99.9, or 9.9 for three characters.</summary>
+		private static int MaxTenths(TextBox box)
+		{
+			return box.MaxLength == 3 ? 99 : 999;
+		}
+
+		/// <summary>A tenths field's number in tenths, at most MaxTenths; one that does not parse counts as 0.</summary>
+		private static int TenthsShown(TextBox box)
 		{
 			decimal value;
 			if (!decimal.TryParse(box.Text.Replace(",", "."), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value) || value < 0)
 			{
 				value = 0;
 			}
-			return value;
+			return (int)Math.Round(Math.Min(value, MaxTenths(box) / 10m) * 10);
 		}
 
 		private static void ShowTenths(TextBox box, int tenths)

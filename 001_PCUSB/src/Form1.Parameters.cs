@@ -262,14 +262,10 @@ namespace PCUSB
 			if (e.KeyChar == 13 && !txtCPR_TEDS.Enabled) { txtHYST_TEDS.Focus(); }
 		}
 
-		/// <summary>
-		/// Leaving a tenths field shows its number as the map keeps it: one decimal, at most what
-		/// the field's length holds (99.9, or 9.9 for three characters).
-		/// </summary>
+		/// <summary>Leaving a tenths field shows its number as the map keeps it: one decimal, at most MaxTenths.</summary>
 		private void LeaveTenths(TextBox box)
 		{
-			int max = box.MaxLength == 3 ? 99 : 999;
-			ShowTenths(box, (int)Math.Round(Math.Min(TenthsValue(box), max / 10m) * 10));
+			ShowTenths(box, TenthsShown(box));
 		}
 
 		private void txtCPR_TEDS_Leave(object sender, EventArgs e)
