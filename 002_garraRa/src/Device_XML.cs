@@ -58,6 +58,7 @@ namespace _garraRa
         public bool[] ShowIR
         {
             get { return _ShowIR; }
+            set { _ShowIR = value; }
         }
 
         [XmlElement("Comments_HR")]
