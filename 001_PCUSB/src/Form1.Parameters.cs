@@ -14,8 +14,8 @@ namespace PCUSB
 	{
 		/// <summary>
 		/// The panels of the attached device family: Main Settings and Installation, the motor
-		/// panel for every family but ST2R, and one sensor panel per family (TEDS with its input
-		/// configuration; DPDS, CODS, RHDS, TCDS with their range boxes).
+		/// panel for every family but ST2R, one sensor panel per family (TEDS with its input
+		/// configuration; DPDS, CODS, RHDS, TCDS with their range boxes) and the radio panels.
 		/// </summary>
 		private void ShowParameterPanels()
 		{
@@ -38,6 +38,13 @@ namespace PCUSB
 			grbHLParams_RHDS.Visible = rh;
 			grbSetRange_TCDS.Visible = tc;
 			grbHLParams_TCDS.Visible = tc;
+			// The radio panels fill the rows below the sensor panels: the analog input under the
+			// shorter DPDS panel, the input and analog output of series 1 beside each other, and
+			// the input/output panel of series 2 across that row.
+			grbConfigAnInp.Visible = dp;
+			grbCInput.Visible = (dp || co || rh || tc) && MyDeviceSeries == DEVICESERIES.SERIES1;
+			grbAOConfig.Visible = grbCInput.Visible;
+			grbIO_SEEC.Visible = MyDeviceSeries == DEVICESERIES.SERIES2;
 			cmbInput_SelectedIndexChanged(cmbInput, EventArgs.Empty);
 		}
 
