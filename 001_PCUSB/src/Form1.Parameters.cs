@@ -42,8 +42,9 @@ namespace PCUSB
 			// shorter DPDS panel, the input and analog output of series 1 beside each other, and
 			// the input/output panel of series 2 across that row.
 			grbConfigAnInp.Visible = dp;
-			grbCInput.Visible = (dp || co || rh || tc) && MyDeviceSeries == DEVICESERIES.SERIES1;
-			grbAOConfig.Visible = grbCInput.Visible;
+			bool series1Sensor = (dp || co || rh || tc) && MyDeviceSeries == DEVICESERIES.SERIES1;
+			grbCInput.Visible = series1Sensor;
+			grbAOConfig.Visible = series1Sensor;
 			grbIO_SEEC.Visible = MyDeviceSeries == DEVICESERIES.SERIES2;
 			cmbInput_SelectedIndexChanged(cmbInput, EventArgs.Empty);
 		}
