@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace PCUSB
@@ -124,6 +123,7 @@ namespace PCUSB
 			sIntervals = Translated(sIntervals, column);
 		}
 
+		/// <summary>The labels, groups, buttons and grid column headers, in and under the controls.</summary>
 		private static void Translate(Control.ControlCollection controls, int column)
 		{
 			foreach (Control control in controls)

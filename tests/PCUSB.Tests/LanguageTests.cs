@@ -24,6 +24,8 @@ public class LanguageTests
 				// Status byte 0x57: language bits 01, the Russian version, whose combo offers
 				// English, Lithuanian, the SP slot and Russian.
 				Environment.SetEnvironmentVariable(BootloaderDevice.Setting, "1257");
+				// A new window in the same process: the earlier one's device counts as unplugged.
+				UsbGlobals.deviceOpened = 0;
 				using Form1 form = new Form1();
 				List<string> boxTexts = new List<string>();
 				// Boxes are answered at once: the close prompt with No, the others with OK.
