@@ -372,7 +372,7 @@ namespace _garraRa
                 reg.HexValue = device.inputRegisters[regIndex].ToString("X4");
                 reg.DecimalValue = device.inputRegisters[regIndex].ToString();
                 string data = info.decoder.Decode(device.inputRegisters[regIndex]);
-                if (info.units != null)
+                if (!string.IsNullOrEmpty(info.units))
                 {
                     data += " " + info.units;
                 }
@@ -406,7 +406,7 @@ namespace _garraRa
                 // The value is decoded even for write-only registers, but it is shown only if
                 // reading is allowed.
                 string data = info.decoder.Decode(device.holdingRegisters[regIndex]);
-                if (info.units != null)
+                if (!string.IsNullOrEmpty(info.units))
                 {
                     data += " " + info.units;
                 }

@@ -117,6 +117,7 @@ namespace _garraRa
             this.buttonConnect.OffsetPressedContent = true;
             this.buttonConnect.Size = new System.Drawing.Size(110, 36);
             this.buttonConnect.Text = "Connect";
+            this.buttonConnect.Click += new System.EventHandler(this.buttonConnect_Click);
             this.buttonConnect.TextDropShadow = true;
             this.buttonConnect.UseVisualStyleBackColor = false;
             // 
@@ -135,6 +136,7 @@ namespace _garraRa
             this.buttonFindDevices.OffsetPressedContent = true;
             this.buttonFindDevices.Size = new System.Drawing.Size(130, 36);
             this.buttonFindDevices.Text = "Find devices";
+            this.buttonFindDevices.Click += new System.EventHandler(this.buttonFindDevices_Click);
             this.buttonFindDevices.TextDropShadow = true;
             this.buttonFindDevices.UseVisualStyleBackColor = false;
             // 
@@ -163,6 +165,7 @@ namespace _garraRa
             this.listBoxDevices.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.listBoxDevices.IntegralHeight = false;
             this.listBoxDevices.Name = "listBoxDevices";
+            this.listBoxDevices.SelectedIndexChanged += new System.EventHandler(this.listBoxDevices_SelectedIndexChanged);
             this.listBoxDevices.Size = new System.Drawing.Size(230, 260);
             // 
             // flowLayoutPanelPseudoButtons
@@ -323,6 +326,7 @@ namespace _garraRa
             this.dataGridViewIR.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewIR.Name = "dataGridViewIR";
             this.dataGridViewIR.RowHeadersVisible = false;
+            this.dataGridViewIR.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewRegisters_CellFormatting);
             // 
             // columnIRShow
             // 
@@ -394,6 +398,8 @@ namespace _garraRa
             this.dataGridViewHR.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewHR.Name = "dataGridViewHR";
             this.dataGridViewHR.RowHeadersVisible = false;
+            this.dataGridViewHR.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewRegisters_CellFormatting);
+            this.dataGridViewHR.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewHR_CellContentClick);
             // 
             // columnHRNumber
             // 
@@ -480,6 +486,7 @@ namespace _garraRa
             this.buttonAutoAssign.OffsetPressedContent = true;
             this.buttonAutoAssign.Size = new System.Drawing.Size(140, 36);
             this.buttonAutoAssign.Text = "Assign IDs";
+            this.buttonAutoAssign.Click += new System.EventHandler(this.buttonAutoAssign_Click);
             this.buttonAutoAssign.TextDropShadow = true;
             this.buttonAutoAssign.UseVisualStyleBackColor = false;
             // 
@@ -512,6 +519,7 @@ namespace _garraRa
             // timerPoll
             // 
             this.timerPoll.Interval = 1000;
+            this.timerPoll.Tick += new System.EventHandler(this.timerPoll_Tick);
             // 
             // MainForm
             // 

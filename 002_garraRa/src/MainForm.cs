@@ -14,6 +14,7 @@ namespace _garraRa
         private readonly IPreferencesService preferencesService;
         private readonly AppSettings appSettings;
         private readonly PipeServer pipeServer = new(NativeMethods.PipeName);
+        private static bool catalogRegistered;
 
         public MainForm(IPreferencesService preferencesService, IOptions<AppSettings> appSettings)
         {
@@ -23,8 +24,13 @@ namespace _garraRa
             InitializeComponent();
             comboBoxPort.Text = preferencesService.Preferences.PortName;
 
-            DeviceCatalog.RegisterLegacy();
-            DeviceCatalog.RegisterGarretor();
+            // The catalog is static: a second MainForm in one process (a test's) finds it filled.
+            if (!catalogRegistered)
+            {
+                DeviceCatalog.RegisterLegacy();
+                DeviceCatalog.RegisterGarretor();
+                catalogRegistered = true;
+            }
             foreach (GarretorDevice device in GarretorDeviceList.GetList())
             {
                 string names = string.Join(", ", device.Versions.Values.Select(v => $"{v.DeviceName} {v.FirmwareVersion}"));

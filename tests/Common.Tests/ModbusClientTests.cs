@@ -49,6 +49,8 @@ public class ModbusClientTests
         short[] values = [];
 
         Assert.True(client.SendFc103(10));
+        // A request with no reply is given time on the line before the next one.
+        Thread.Sleep(200);
         Assert.True(client.SendFc100(0, ref values), client.Status);
         Assert.Equal(10, values[0]);
         var uid = Bytes(values, 1, 6);
@@ -58,6 +60,7 @@ public class ModbusClientTests
         Assert.True(client.SendFc101(10, uid, pid, type, ref values), client.Status);
         Assert.True(client.SendFc102(10, uid, pid, type, 11, ref values), client.Status);
         Assert.True(client.SendFc104(0));
+        Thread.Sleep(200);
 
         Assert.True(client.SendFc4(11, 2, 1, out var moved), client.Status);
         Assert.True(client.SendFc4(10, 2, 1, out var stayed), client.Status);
