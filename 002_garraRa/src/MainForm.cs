@@ -44,7 +44,8 @@ namespace _garraRa
             // A second copy asks for "show"; 003 sends "shutdown" to every module before an install.
             pipeServer.AddMessageListener(PipeRegistry.ShowCommand, () => RunOnForm(ShowMe));
             pipeServer.AddMessageListener(PipeRegistry.ShutdownCommand, () => RunOnForm(Close));
-            _ = pipeServer.StartAsync();
+            // Off the UI thread: a message only reaches the form through RunOnForm.
+            _ = Task.Run(() => pipeServer.StartAsync());
         }
 
         private Task RunOnForm(Action action)

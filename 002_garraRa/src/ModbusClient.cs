@@ -31,10 +31,8 @@ namespace _garraRa
 
         public static bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam)
         {
-            if (!IsMono)
-                return PostMessageUser32(hwnd, msg, wparam, lparam);
-            PipeClient.SendMessageAsync(PipeName, PipeRegistry.ShowCommand).GetAwaiter().GetResult();
-            return true;
+            // On Mono ShowRunningCopy has already asked the running copy to show itself.
+            return IsMono || PostMessageUser32(hwnd, msg, wparam, lparam);
         }
 
         public static int RegisterWindowMessage(string message) => IsMono ? 0x8000 : RegisterWindowMessageUser32(message);
@@ -46,9 +44,10 @@ namespace _garraRa
         public static readonly int WM_SHOWME = RegisterWindowMessage("WM_SHOWME");
 
         /// <summary>
-        /// On Mono: true when a first copy listens on this module's pipe.
+        /// On Mono: true when a first copy listens on this module's pipe; it is sent "show" on the
+        /// same connection.
         /// </summary>
-        public static bool IsAnotherCopyRunning()
+        public static bool ShowRunningCopy()
         {
             if (!IsMono)
                 return false;
@@ -56,6 +55,8 @@ namespace _garraRa
             {
                 using var client = new NamedPipeClientStream(".", PipeName, PipeDirection.Out);
                 client.Connect(200);
+                using var writer = new StreamWriter(client) { AutoFlush = true };
+                writer.WriteLine(PipeRegistry.ShowCommand);
                 return true;
             }
             catch

@@ -30,7 +30,7 @@ namespace _garraRa
         static void Main()
         {
             // limiting the number of program executions
-            if (mutex.WaitOne(TimeSpan.Zero, true) && !NativeMethods.IsAnotherCopyRunning())
+            if (mutex.WaitOne(TimeSpan.Zero, true) && !NativeMethods.ShowRunningCopy())
             {
                 //starting of GUI components
                 ApplicationConfiguration.Initialize();
@@ -53,7 +53,7 @@ namespace _garraRa
 
         #region Client program as Service 
 
-        static IHostBuilder CreateHostBuilder() =>
+        internal static IHostBuilder CreateHostBuilder() =>
                 Host.CreateDefaultBuilder()
                     .ConfigureAppConfiguration(config =>
                     {
