@@ -91,7 +91,8 @@ namespace _garraRa
             for (int address = first; address <= last; address++)
             {
                 labelStatus.Text = $"Searching address {address}";
-                labelStatus.Refresh();
+                // The label is transparent: its parent paints the old text away.
+                labelStatus.Parent.Refresh();
                 LineDevice? found = Identify((byte)address);
                 if (found != null)
                     listBoxDevices.Items.Add(found);
@@ -158,7 +159,7 @@ namespace _garraRa
             if (selected == null)
                 return;
 
-            modbusPanelDevice.DeviceName = selected.ToString().Trim();
+            modbusPanelDevice.DeviceName = selected.Version?.DeviceName ?? selected.ToString().Trim();
             modbusPanelDevice.DeviceID = selected.Address;
             modbusPanelDevice.Image = selected.Version?.DeviceImage;
             if (selected.Version != null)
@@ -175,6 +176,11 @@ namespace _garraRa
             (bindingSourceHR.DataSource as IDisposable)?.Dispose();
             bindingSourceIR.DataSource = new BindingListAdapter<InputRegister>(selected.Device.inputRegistersTable);
             bindingSourceHR.DataSource = new BindingListAdapter<HoldingRegister>(selected.Device.holdingRegistersTable);
+            // Mono's grid maps its columns to the item properties only when its DataSource is set.
+            dataGridViewIR.DataSource = null;
+            dataGridViewIR.DataSource = bindingSourceIR;
+            dataGridViewHR.DataSource = null;
+            dataGridViewHR.DataSource = bindingSourceHR;
             ShowPseudoButtons(selected.Device);
             Poll();
         }
@@ -287,7 +293,7 @@ namespace _garraRa
             if (e.RowIndex < 0 || dataGridViewHR.Columns[e.ColumnIndex] != columnHRSet)
                 return;
             dataGridViewHR.EndEdit();
-            var rows = dataGridViewHR.SelectedRows.Cast<DataGridViewRow>().Select(r => (HoldingRegister)r.DataBoundItem).ToList();
+            var rows = dataGridViewHR.SelectedCells.Cast<DataGridViewCell>().Select(c => (HoldingRegister)c.OwningRow.DataBoundItem).Distinct().ToList();
             var clicked = (HoldingRegister)dataGridViewHR.Rows[e.RowIndex].DataBoundItem;
             WriteHoldingRegisters(rows.Contains(clicked) ? rows.ToArray() : [clicked]);
         }
