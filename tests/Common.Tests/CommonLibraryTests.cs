@@ -98,7 +98,12 @@ public class PipeTests
         _ = server.StartAsync();
 
         await PipeClient.SendMessageAsync(pipeName, "unknown");
-        await PipeClient.SendMessageAsync(pipeName, PipeRegistry.ShutdownCommand);
+        // On Unix a connection made while the server swaps listeners can be lost: resend, as 003 does.
+        for (int i = 0; i < 5 && !shutdown.Task.IsCompleted; i++)
+        {
+            await PipeClient.SendMessageAsync(pipeName, PipeRegistry.ShutdownCommand);
+            await Task.WhenAny(shutdown.Task, Task.Delay(500));
+        }
 
         Assert.Same(shutdown.Task, await Task.WhenAny(shutdown.Task, Task.Delay(5000)));
         Assert.Equal(0, shown);
