@@ -166,6 +166,7 @@ namespace _garraRa
             this.listBoxDevices.IntegralHeight = false;
             this.listBoxDevices.Name = "listBoxDevices";
             this.listBoxDevices.SelectedIndexChanged += new System.EventHandler(this.listBoxDevices_SelectedIndexChanged);
+            this.listBoxDevices.SelectedIndexChanged += new System.EventHandler(this.listBoxDevices_SelectedSavedData);
             this.listBoxDevices.Size = new System.Drawing.Size(230, 260);
             // 
             // flowLayoutPanelPseudoButtons
@@ -274,6 +275,7 @@ namespace _garraRa
             this.buttonSaveConfig.OffsetPressedContent = true;
             this.buttonSaveConfig.Size = new System.Drawing.Size(170, 36);
             this.buttonSaveConfig.Text = "Save config";
+            this.buttonSaveConfig.Click += new System.EventHandler(this.buttonSaveConfig_Click);
             this.buttonSaveConfig.TextDropShadow = true;
             this.buttonSaveConfig.UseVisualStyleBackColor = false;
             // 
@@ -293,6 +295,7 @@ namespace _garraRa
             this.buttonRestoreConfig.OffsetPressedContent = true;
             this.buttonRestoreConfig.Size = new System.Drawing.Size(170, 36);
             this.buttonRestoreConfig.Text = "Restore config";
+            this.buttonRestoreConfig.Click += new System.EventHandler(this.buttonRestoreConfig_Click);
             this.buttonRestoreConfig.TextDropShadow = true;
             this.buttonRestoreConfig.UseVisualStyleBackColor = false;
             // 
@@ -327,6 +330,11 @@ namespace _garraRa
             this.dataGridViewIR.Name = "dataGridViewIR";
             this.dataGridViewIR.RowHeadersVisible = false;
             this.dataGridViewIR.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewRegisters_CellFormatting);
+            this.dataGridViewIR.VirtualMode = true;
+            this.dataGridViewIR.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewRegisters_CellValueNeeded);
+            this.dataGridViewIR.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewRegisters_CellValuePushed);
+            this.dataGridViewIR.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewIR_CellValueChanged);
+            this.dataGridViewIR.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewIR_ColumnHeaderMouseClick);
             // 
             // columnIRShow
             // 
@@ -399,6 +407,9 @@ namespace _garraRa
             this.dataGridViewHR.Name = "dataGridViewHR";
             this.dataGridViewHR.RowHeadersVisible = false;
             this.dataGridViewHR.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridViewRegisters_CellFormatting);
+            this.dataGridViewHR.VirtualMode = true;
+            this.dataGridViewHR.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewRegisters_CellValueNeeded);
+            this.dataGridViewHR.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewRegisters_CellValuePushed);
             this.dataGridViewHR.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewHR_CellContentClick);
             // 
             // columnHRNumber
