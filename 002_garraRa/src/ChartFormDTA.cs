@@ -219,6 +219,8 @@ namespace _garraRa
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            chartTemp.Series["Hysteresis"].Enabled = showHyst;
+            chartAnalog.Series["Hysteresis"].Enabled = showHyst;
             switch (SP.Mode)
             {
                 case 1: // Temp Input

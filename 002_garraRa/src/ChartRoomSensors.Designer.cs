@@ -212,6 +212,7 @@ namespace _garraRa
             // 
             this.tmrUpdate.Enabled = true;
             this.tmrUpdate.Interval = 500;
+            this.tmrUpdate.Tick += new System.EventHandler(this.tmrUpdate_Tick);
             // 
             // lblTitle
             // 

@@ -258,6 +258,7 @@ namespace _garraRa
             this.buttonChart.Text = "Graph";
             this.buttonChart.TextDropShadow = true;
             this.buttonChart.UseVisualStyleBackColor = false;
+            this.buttonChart.Click += new System.EventHandler(this.buttonChart_Click);
             // 
             // buttonSaveConfig
             // 
