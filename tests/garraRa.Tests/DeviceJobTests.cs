@@ -120,13 +120,13 @@ public class DeviceJobTests
     {
         using var line = new ModbusLine();
         using var form = WithDta(line);
-        int chartClicks = 0;
-        Find<Control>(form, "buttonChart").Click += (s, e) => chartClicks++;
 
         var button = Assert.Single(Find<FlowLayoutPanel>(form, "flowLayoutPanelPseudoButtons").Controls.Cast<Control>());
         Assert.Equal("Graph", button.Text);
         PseudoButton.Click(form.SelectedDevice!.Device.legacyVariables.pseudoButtonIndexes.Single());
 
-        Assert.Equal(1, chartClicks);
+        // Its handler clicks the Graph button, which opens the DTA's chart.
+        using var chart = Assert.Single(Application.OpenForms.OfType<ChartFormDTA>());
+        chart.Close();
     }
 }
