@@ -8,7 +8,17 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
+// Every MainForm listens on the module's pipe, and a closed one's listener still takes connections
+// in this process: the shutdown job runs before any other class has made a MainForm.
+[assembly: TestCollectionOrderer("garraRa.Tests.MainFormTestsFirst", "garraRa.Tests")]
+
 namespace garraRa.Tests;
+
+public class MainFormTestsFirst : ITestCollectionOrderer
+{
+    public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections) =>
+        testCollections.OrderBy(c => c.DisplayName.EndsWith("." + nameof(MainFormTests)) ? 0 : 1);
+}
 
 /// <summary>
 /// garraRa as Program.Main runs it: Program's host, and its MainForm in a message loop on a
