@@ -1,11 +1,8 @@
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using ClassExUSBIO;
 using Xunit;
-
-// Every 3SM_USB test runs a Form1 against the device that the process-wide PCUSB_DEVICE names.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+using static PCUSB.Tests.FormHarness;
 
 namespace PCUSB.Tests;
 
@@ -16,83 +13,6 @@ namespace PCUSB.Tests;
 public class DeviceTests
 {
 	const string Done = "Erasing/Programming/Verifying Completed Successfully.";
-
-	// Starts Form1 with the device named (or none) on a UI thread of its own, lets the start-up
-	// search, query and read finish, then runs the test. Boxes that ask to go on are confirmed
-	// at once, as a user would.
-	static void WithForm(string device, Action<Form1> test)
-	{
-		Exception failure = null;
-		Thread ui = new Thread(() =>
-		{
-			try
-			{
-				Environment.SetEnvironmentVariable(BootloaderDevice.Setting, device);
-				// A new window in the same process: the earlier one's device counts as unplugged.
-				UsbGlobals.deviceOpened = 0;
-				using Form1 form = new Form1();
-				using System.Windows.Forms.Timer confirm = new System.Windows.Forms.Timer { Interval = 50 };
-				confirm.Tick += (sender, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
-					{
-						if (box is MBB.MyMessageBox || box is MBE.MyMessageBox)
-						{
-							box.AcceptButton.PerformClick();
-						}
-					}
-				};
-				confirm.Start();
-				form.Show();
-				if (device != null)
-				{
-					WaitFor(form, "Read Completed.");
-				}
-				test(form);
-				form.Hide();
-			}
-			catch (Exception ex)
-			{
-				failure = ex;
-			}
-		});
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		ui.Join();
-		Environment.SetEnvironmentVariable(BootloaderDevice.Setting, null);
-		if (failure != null)
-		{
-			throw new Exception(failure.Message, failure);
-		}
-	}
-
-	// Pumps the form's messages until its log shows the line and the job is over, then a little
-	// longer, for the idle ticks that give the buttons back.
-	static void WaitFor(Form1 form, string line)
-	{
-		DateTime end = DateTime.Now.AddSeconds(30);
-		for (int idle = 0; idle < 10; idle += Log(form).Contains(line) && Get<byte>(form, "bootloaderState") == byte.MaxValue ? 1 : 0)
-		{
-			Assert.True(DateTime.Now < end, "waited for \"" + line + "\"; the log shows: " + string.Join(" | ", Log(form)));
-			Application.DoEvents();
-			Thread.Sleep(10);
-		}
-	}
-
-	static List<string> Log(Form1 form)
-	{
-		return Get<ListBox>(form, "listBox1").Items.Cast<object>().Select(item => item.ToString()).ToList();
-	}
-
-	static T Get<T>(Form1 form, string field)
-	{
-		return (T)typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-	}
-
-	static object Call(Form1 form, string method, params object[] arguments)
-	{
-		return typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, arguments);
-	}
 
 	// A firmware file: 64 bytes at the start of the firmware region (device address 0x400) and
 	// 8 at the start of the extra firmware region (0x5800); a line's checksum can be spoiled.

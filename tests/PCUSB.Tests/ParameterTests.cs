@@ -1,7 +1,7 @@
-using System.Reflection;
 using System.Windows.Forms;
 using ClassExUSBIO;
 using Xunit;
+using static PCUSB.Tests.FormHarness;
 
 namespace PCUSB.Tests;
 
@@ -13,72 +13,6 @@ namespace PCUSB.Tests;
 public class ParameterTests
 {
 	const string Written = "Erasing/Programming/Verifying Completed Successfully.";
-
-	// The texts of the boxes shown while a test ran; each box is confirmed at once.
-	static readonly List<string> boxes = new List<string>();
-
-	static void WithForm(string device, Action<Form1> test)
-	{
-		Exception failure = null;
-		Thread ui = new Thread(() =>
-		{
-			try
-			{
-				// Each window starts as in a new process, where no device has been opened yet.
-				UsbGlobals.deviceOpened = 0;
-				Environment.SetEnvironmentVariable(BootloaderDevice.Setting, device);
-				using Form1 form = new Form1();
-				using System.Windows.Forms.Timer confirm = new System.Windows.Forms.Timer { Interval = 50 };
-				confirm.Tick += (sender, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f is MBB.MyMessageBox || f is MBE.MyMessageBox).ToList())
-					{
-						boxes.Add(box.Controls.OfType<Label>().First().Text);
-						box.AcceptButton.PerformClick();
-					}
-				};
-				confirm.Start();
-				form.Show();
-				WaitFor(form, "Read Completed.");
-				boxes.Clear();
-				test(form);
-				form.Hide();
-			}
-			catch (Exception ex)
-			{
-				failure = ex;
-			}
-		});
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		ui.Join();
-		Environment.SetEnvironmentVariable(BootloaderDevice.Setting, null);
-		if (failure != null)
-		{
-			throw new Exception(failure.ToString(), failure);
-		}
-	}
-
-	static void WaitFor(Form1 form, string line)
-	{
-		DateTime end = DateTime.Now.AddSeconds(60);
-		while (!(Get<ListBox>(form, "listBox1").Items.Contains(line) && Get<byte>(form, "bootloaderState") == byte.MaxValue))
-		{
-			Assert.True(DateTime.Now < end, "waited for \"" + line + "\"; the log shows: " + string.Join(" | ", Get<ListBox>(form, "listBox1").Items.Cast<object>()));
-			Application.DoEvents();
-			Thread.Sleep(10);
-		}
-	}
-
-	static T Get<T>(Form1 form, string field)
-	{
-		return (T)typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-	}
-
-	static object Call(Form1 form, string method, params object[] arguments)
-	{
-		return typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, arguments);
-	}
 
 	static void Click(Form1 form, string handler)
 	{
@@ -210,9 +144,9 @@ public class ParameterTests
 			hexFile.HexFile.Write(otherRegion, 0x800, new byte[] { 1, 2, 3 });
 			Number(form, "nudKickstart").Value = 9;
 			Assert.False((bool)Call(form, "ImportParameters", badChecksum));
-			Assert.Contains(boxes, text => text.Contains("checksum"));
+			Assert.Contains(Boxes, text => text.Contains("checksum"));
 			Assert.False((bool)Call(form, "ImportParameters", otherRegion));
-			Assert.Contains("The file holds no parameters of this device.", boxes);
+			Assert.Contains("Warning!|The file holds no parameters of this device.", Boxes);
 			Assert.Equal(9, Number(form, "nudKickstart").Value);
 		});
 		File.Delete(badChecksum);

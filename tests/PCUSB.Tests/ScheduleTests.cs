@@ -1,6 +1,7 @@
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static PCUSB.Tests.FormHarness;
 
 namespace PCUSB.Tests;
 
@@ -12,55 +13,12 @@ public class ScheduleTests
 {
 	static readonly DateTime Day1 = DateTime.Today.AddDays(20), Day2 = DateTime.Today.AddDays(5), Day3 = DateTime.Today.AddDays(40);
 
-	// Runs the test on a UI thread with Form1 shown as Main shows it, no device attached. Message
-	// boxes are answered with OK at once; their texts are handed to the test.
+	// Runs the test with Form1 shown as Main shows it, no device attached. The boxes shown
+	// are handed to the test.
 	static void WithForm(bool swTimes, Action<Form1, List<string>> test)
 	{
-		Exception failure = null;
-		Thread ui = new Thread(() =>
-		{
-			try
-			{
-				using Form1 form = new Form1();
-				typeof(Form1).GetField("SW_times", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, swTimes);
-				List<string> boxes = new List<string>();
-				using System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
-				answer.Tick += (sender, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f is MBE.MyMessageBox).ToList())
-					{
-						boxes.Add(box.Controls.OfType<Label>().Single().Text);
-						box.AcceptButton.PerformClick();
-					}
-				};
-				answer.Start();
-				form.Show();
-				Application.DoEvents();
-				test(form, boxes);
-				form.Hide();
-			}
-			catch (Exception ex)
-			{
-				failure = ex;
-			}
-		});
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		ui.Join();
-		if (failure != null)
-		{
-			throw new Exception(failure.Message, failure);
-		}
-	}
-
-	static T Get<T>(Form1 form, string field)
-	{
-		return (T)typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-	}
-
-	static void Call(Form1 form, string method, params object[] arguments)
-	{
-		typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, arguments);
+		typeof(Form1).GetField("SW_times", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, swTimes);
+		FormHarness.WithForm(null, form => test(form, Boxes));
 	}
 
 	// Types a day's times into a grid: row 0 (b ranges) then row 1 (the low ranges).
@@ -127,7 +85,7 @@ public class ScheduleTests
 			Application.DoEvents();
 
 			Assert.Equal(new[] { "08:00", "09:59", "13:00", "14:00", "15:00", "16:00" }, Row(preset, 1));
-			Assert.Equal(new[] { Get<string>(form, "sIntervals") }, boxes);
+			Assert.Equal(new[] { "|" + Get<string>(form, "sIntervals") }, boxes);
 			Assert.Equal(new[] { "00:00-07:59", "11:01-12:59", "14:01-14:59", "16:01-23:59" }, StandBy(form, "dgvSB_PR"));
 		});
 	}
