@@ -54,7 +54,7 @@ namespace _garraRa
 
         /// <summary>
         /// Opens the port shown in comboBoxPort with the other port settings of the preferences;
-        /// labelStatus shows how it went.
+        /// labelStatus shows how it went. A port that opens is kept as the preferences' PortName.
         /// </summary>
         internal bool OpenLine()
         {
@@ -62,6 +62,12 @@ namespace _garraRa
             bool opened = modbusClient.Open(comboBoxPort.Text, preferences.BaudRate, preferences.DataBits,
                                             preferences.Parity, preferences.StopBits, preferences.Timeout);
             labelStatus.Text = modbusClient.Status;
+            if (opened && comboBoxPort.Text != preferences.PortName)
+            {
+                UserPreferences updated = preferences.Clone();
+                updated.PortName = comboBoxPort.Text;
+                preferencesService.Save(updated);
+            }
             return opened;
         }
 
@@ -185,16 +191,21 @@ namespace _garraRa
             Poll();
         }
 
+        /// <summary>
+        /// The timer reads the input registers only, so a value typed into the holding-register
+        /// grid stays until Set writes it.
+        /// </summary>
         private void timerPoll_Tick(object sender, EventArgs e)
         {
-            Poll();
+            Poll(holdingRegisters: false);
         }
 
         /// <summary>
-        /// Reads the selected device's registers in the blocks of its profile, shows them in the
-        /// grids and fills SP; labelStatus shows a failed read.
+        /// Reads the selected device's registers in the blocks of its profile (the holding
+        /// registers too unless told not to), shows them in the grids and fills SP; labelStatus
+        /// shows a failed read.
         /// </summary>
-        internal void Poll()
+        internal void Poll(bool holdingRegisters = true)
         {
             LineDevice? selected = SelectedDevice;
             if (selected?.Version == null)
@@ -203,7 +214,7 @@ namespace _garraRa
             DeviceObject device = selected.Device;
 
             if (!ReadRanges(selected.Address, version.inputRegisterRanges, device.inputRegisters, modbusClient.SendFc4)
-                || !ReadRanges(selected.Address, version.holdingRegisterRanges, device.holdingRegisters, modbusClient.SendFc3))
+                || holdingRegisters && !ReadRanges(selected.Address, version.holdingRegisterRanges, device.holdingRegisters, modbusClient.SendFc3))
             {
                 labelStatus.Text = modbusClient.Status;
                 return;
@@ -212,13 +223,14 @@ namespace _garraRa
             if (version.xmlBased)
             {
                 version.CopyIRToBindingList(device);
-                version.CopyHRToBindingList(device);
+                if (holdingRegisters)
+                    version.CopyHRToBindingList(device);
             }
             else
             {
                 for (int index = 0; index < device.inputRegistersTable.Count; index++)
                     ShowRaw(device.inputRegistersTable[index], device.inputRegisters[index]);
-                for (int index = 0; index < device.holdingRegistersTable.Count; index++)
+                for (int index = 0; holdingRegisters && index < device.holdingRegistersTable.Count; index++)
                     ShowRaw(device.holdingRegistersTable[index], device.holdingRegisters[index]);
             }
             FillSP(selected.Type, device);
@@ -245,7 +257,9 @@ namespace _garraRa
         /// <summary>
         /// The values the chart windows read, in their units. The DTA's registers are those of its
         /// profile (Resources/Embedded/DTA.json); the temperature and humidity sensors keep their
-        /// measurements and outputs from input register 3 and their ranges from holding register 1.
+        /// measurements and outputs from input register 3, their ranges from holding register 1
+        /// and their output limits (0.1 %: Ao1 minimum and maximum, Ao2 minimum and maximum)
+        /// from holding register 7.
         /// </summary>
         private static void FillSP(DevType type, DeviceObject device)
         {
@@ -275,6 +289,10 @@ namespace _garraRa
                 SP.TEMP_Ranges[SP.Temp_RangeI, 1] = hr[3] / 10.0;
                 SP.RH_Ranges[SP.RH_RangeI, 0] = hr[4] / 10.0;
                 SP.RH_Ranges[SP.RH_RangeI, 1] = hr[5] / 10.0;
+                SP.MinSpeed = hr[6] / 10.0;
+                SP.MaxSpeed = hr[7] / 10.0;
+                SP.MinSpeed_2 = hr[8] / 10.0;
+                SP.MaxSpeed_2 = hr[9] / 10.0;
             }
         }
 
@@ -300,7 +318,7 @@ namespace _garraRa
 
         /// <summary>
         /// Writes the values typed into the rows' Value cells: one register with function 6,
-        /// several with function 16 over the span they cover. The next poll shows what the device
+        /// several with function 16 over the span they cover. A poll then shows what the device
         /// holds; labelStatus shows a refusal.
         /// </summary>
         internal void WriteHoldingRegisters(params HoldingRegister[] rows)

@@ -1,3 +1,4 @@
+using System.IO.Ports;
 using System.Windows.Forms;
 using Garretor.Common.Pipe;
 using Microsoft.Extensions.Options;
@@ -22,6 +23,7 @@ namespace _garraRa
             this.appSettings = appSettings.Value;
 
             InitializeComponent();
+            comboBoxPort.Items.AddRange(SerialPort.GetPortNames());
             comboBoxPort.Text = preferencesService.Preferences.PortName;
 
             // The catalog is static: a second MainForm in one process (a test's) finds it filled.

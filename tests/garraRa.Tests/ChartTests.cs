@@ -99,6 +99,8 @@ public class ChartTests
         SP.Hysteresis = 1;
         SP.OffLevelON = 0;
         using var form = WithDevice(DevType.DEVICE_DTA);
+        // Analog set point 1 at 30 %.
+        form.SelectedDevice!.Device.holdingRegisters[7] = 30;
         using var chart = (Form)form.OpenChart()!;
         var analog = ChartOf(chart, "chartAnalog");
         var marker = analog.Series["Current position"];
@@ -116,7 +118,7 @@ public class ChartTests
         Menu("Show Output").PerformClick();
         Until(() => marker.Label == "Aout = #VALY{0} %");
         Menu("Show Hysteresis").PerformClick();
-        // The 5 % band: every step of the input curve starts 5 % further left.
+        // The 5 % band: every step of the input curve starts 5 % further left, set point 1 at 25 %.
         Until(() => analog.Series["Hysteresis"].Enabled);
         Assert.Equal(25, analog.Series["Hysteresis"].Points[2].XValue);
         Menu("Hide Values").PerformClick();

@@ -1,4 +1,6 @@
+using System.IO.Ports;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using _garraRa;
 using Garretor.UIControls.WinForms;
 using Microsoft.Extensions.Options;
@@ -11,24 +13,32 @@ namespace garraRa.Tests;
 /// MainForm's device jobs against the Modbus device stand-in (stubs/ModbusDevice/devices.json:
 /// a DTA at 1, an RXTHX at 2, two RSTHX sharing 10).
 /// </summary>
-public class DeviceJobTests
+public class DeviceJobTests : IDisposable
 {
-    private static MainForm NewForm(string portName)
+    private readonly IOptions<AppSettings> settings = Options.Create(new AppSettings { AppDataFolder = "garraRa-tests-" + Guid.NewGuid().ToString("N") });
+
+    private MainForm NewForm(string portName)
     {
-        var settings = Options.Create(new AppSettings { AppDataFolder = "garraRa-tests-" + Guid.NewGuid().ToString("N") });
         var preferences = new PreferencesService(settings, Options.Create(new UserPreferences { PortName = portName, Timeout = 500 }));
         return new MainForm(preferences, settings);
+    }
+
+    public void Dispose()
+    {
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), settings.Value.AppDataFolder);
+        if (Directory.Exists(folder))
+            Directory.Delete(folder, true);
     }
 
     private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
     /// <summary>
-    /// A form that found the DTA at address 1 and selected it, which polls it.
+    /// A form that found the device at the address and selected it, which polls it.
     /// </summary>
-    private static MainForm WithDta(ModbusLine line)
+    private MainForm WithDevice(ModbusLine line, byte address = 1)
     {
         var form = NewForm(line.PortName);
-        form.FindDevices(1, 1);
+        form.FindDevices(address, address);
         Find<ListBox>(form, "listBoxDevices").SelectedIndex = 0;
         return form;
     }
@@ -64,7 +74,7 @@ public class DeviceJobTests
     public void Job3_PollDecodesTheRegistersDisablesRowsByConditionAndFillsSP()
     {
         using var line = new ModbusLine();
-        using var form = WithDta(line);
+        using var form = WithDevice(line);
 
         var device = form.SelectedDevice!.Device;
         Assert.Equal("23.5 °C", device.inputRegistersTable[2].Data);
@@ -80,7 +90,7 @@ public class DeviceJobTests
     public void Job4_WrittenRegistersShowOnTheNextPollAndARefusedValueShowsItsMessage()
     {
         using var line = new ModbusLine();
-        using var form = WithDta(line);
+        using var form = WithDevice(line);
         var rows = form.SelectedDevice!.Device.holdingRegistersTable;
 
         rows[2].Data = "21.5 °C";
@@ -119,7 +129,7 @@ public class DeviceJobTests
     public void Job6_AGraphDeviceShowsTheGraphPseudoButtonWhichRunsItsHandler()
     {
         using var line = new ModbusLine();
-        using var form = WithDta(line);
+        using var form = WithDevice(line);
 
         var button = Assert.Single(Find<FlowLayoutPanel>(form, "flowLayoutPanelPseudoButtons").Controls.Cast<Control>());
         Assert.Equal("Graph", button.Text);
@@ -128,5 +138,69 @@ public class DeviceJobTests
         // Its handler clicks the Graph button, which opens the DTA's chart.
         using var chart = Assert.Single(Application.OpenForms.OfType<ChartFormDTA>());
         chart.Close();
+    }
+
+    [Fact]
+    public void Job7_AValueTypedIntoAHoldingRegisterOutlastsTheTimersPollUntilSetWritesIt()
+    {
+        using var line = new ModbusLine();
+        using var form = WithDevice(line);
+        var device = form.SelectedDevice!.Device;
+        var setPoint = device.holdingRegistersTable[2];
+
+        device.inputRegistersTable[2].Data = "";
+        setPoint.Data = "80";
+        // The timer's poll, once a second, rewrites the input registers.
+        for (var end = DateTime.Now.AddSeconds(3); device.inputRegistersTable[2].Data == "" && DateTime.Now < end; Thread.Sleep(20))
+            Application.DoEvents();
+
+        Assert.Equal("23.5 °C", device.inputRegistersTable[2].Data);
+        Assert.Equal("80", setPoint.Data);
+        form.WriteHoldingRegisters(setPoint);
+        Assert.EndsWith("Exception 3: Invalid data value", Find<Label>(form, "labelStatus").Text);
+        setPoint.Data = "24";
+        form.WriteHoldingRegisters(setPoint);
+        Assert.Equal("24.0 °C", setPoint.Data);
+    }
+
+    [Fact]
+    public void Job8_TheChartsDrawTheSelectedDevicesSetPointsAndOutputLimits()
+    {
+        using var line = new ModbusLine();
+        using (var form = WithDevice(line))
+        using (var chart = form.OpenChart()!)
+        {
+            (double, double)[] Rows(string name, int first, int count) =>
+                ((Chart)chart.Controls.Find(name, true)[0]).Series["DTA"].Points.Skip(first).Take(count).Select(p => (p.XValue, p.YValues[0])).ToArray();
+            // Set points 20.0 and 26.0 °C, analog set points 30 and 70 %, outputs 45 and 100 %.
+            Assert.Equal(new[] { (20.0, 45d), (26, 100) }, Rows("chartTemp", 2, 2));
+            Assert.Equal(new[] { (30d, 45d), (70, 100) }, Rows("chartAnalog", 2, 2));
+        }
+
+        using (var form = WithDevice(line, 2))
+        using (var chart = (ChartRoomSensors)form.OpenChart()!)
+        {
+            var curve = ((Chart)chart.Controls.Find("chartAnOut", true)[0]).Series[0].Points;
+            Assert.Equal(new[] { 15d, 15, 15, 85, 85 }, curve.Select(p => p.YValues[0]));
+            ((Button)chart.Controls.Find("btnGraphAo2", true)[0]).PerformClick();
+            chart.tmrUpdate_Tick(this, EventArgs.Empty);
+            Assert.Equal(new[] { 20d, 20, 20, 100, 100 }, curve.Select(p => p.YValues[0]));
+        }
+    }
+
+    [Fact]
+    public void Job9_ThePortThatOpensIsKeptForTheNextStart()
+    {
+        using var line = new ModbusLine();
+        using (var form = NewForm("COM1"))
+        {
+            Find<ComboBox>(form, "comboBoxPort").Text = line.PortName;
+            Assert.True(form.OpenLine());
+        }
+
+        using var next = NewForm("COM1");
+        var port = Find<ComboBox>(next, "comboBoxPort");
+        Assert.Equal(line.PortName, port.Text);
+        Assert.Equal(SerialPort.GetPortNames(), port.Items.Cast<string>());
     }
 }
