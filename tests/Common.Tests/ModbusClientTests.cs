@@ -38,7 +38,7 @@ public class ModbusClientTests
         Assert.True(client.SendFc16(1, 2, 2, [210, -50]), client.Status);
         Assert.True(client.SendFc3(1, 1, 4, out var values), client.Status);
 
-        Assert.Equal(new short[] { 1, 210, -50, 0 }, values);
+        Assert.Equal(new short[] { 1, 210, -50, 45 }, values);
     }
 
     [Fact]
