@@ -16,7 +16,8 @@ namespace _garraRa
         /// <summary>
         /// Shows ChartFormDTA for a DTA or DTAP, its curves drawn from the device's set points,
         /// else ChartRoomSensors on output 1, set from the device as its Ao1 button sets it; the
-        /// form's own update then reads the ranges and the live point from SP at once. Returns the window, or null when the device has no graph.
+        /// form's own update then reads the ranges and the live point from SP at once. Returns the
+        /// window, or null when the device has no graph.
         /// </summary>
         internal Form? OpenChart()
         {
