@@ -51,9 +51,13 @@ public class CsvProcessorTests
             var path = Path.GetTempFileName();
             File.WriteAllText(path, "a\n1\n");
 
-            new CsvProcessor().AddNewLine([new CsvEntry { key = "a", value = "2" }, new CsvEntry { key = "b", value = "3" }], path);
-
+            var csv = new CsvProcessor();
+            csv.AddNewLine([new CsvEntry { key = "a", value = "2" }, new CsvEntry { key = "b", value = "3" }], path);
             Assert.Equal(new[] { "a,b", "1,", "2,3" }, File.ReadAllLines(path));
+
+            // The same processor adds a second line: the rows it loaded before are not added again.
+            csv.AddNewLine([new CsvEntry { key = "a", value = "4" }], path);
+            Assert.Equal(new[] { "a,b", "1,", "2,3", "4," }, File.ReadAllLines(path));
         }
         finally
         {

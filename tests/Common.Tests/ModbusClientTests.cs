@@ -1,5 +1,7 @@
 using System.IO.Ports;
 using Garretor.Common.Modbus;
+using Garretor.Common.Modbus.Functions.UserDefined;
+using Garretor.Common.Modbus.Parameters.UserDefined;
 using ModbusDevice;
 using Xunit;
 
@@ -66,6 +68,28 @@ public class ModbusClientTests
         Assert.True(client.SendFc4(10, 2, 1, out var stayed), client.Status);
         Assert.Equal(new short[] { 215 }, moved);
         Assert.Equal(new short[] { 218 }, stayed);
+    }
+
+    [Fact]
+    public void IdAssignmentRepliesAreReadFromTheirDataBytes()
+    {
+        // Address, function, data, CRC low and high.
+        static byte[] Reply(params byte[] frame)
+        {
+            var crc = Crc.Calculate(frame);
+            frame[^2] = (byte)crc;
+            frame[^1] = (byte)(crc >> 8);
+            return frame;
+        }
+        var confirmation = Reply([10, 101, .. Enumerable.Range(2, 24).Select(i => (byte)i), 0, 0]);
+        var confirmed = new short[13];
+        var updated = new short[1];
+
+        Assert.True(new ServerConfirmation(new ServerConfirmationParameters(10, 1022, [], [])).ProcessResponseFrame(confirmation, confirmed));
+        Assert.True(new ServerIdUpdate(new ServerIdUpdateParameters(10, 1022, [], [], 11)).ProcessResponseFrame(Reply(10, 102, 0, 11, 0, 0), updated));
+
+        Assert.Equal(new short[] { 0x0203, 0x1819 }, new[] { confirmed[1], confirmed[12] });
+        Assert.Equal(11, updated[0]);
     }
 
     [Fact]

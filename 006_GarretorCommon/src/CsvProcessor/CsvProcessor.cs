@@ -47,11 +47,10 @@ namespace Garretor.Common.CsvProcessor
                     //Create the list of column
                     this.header = rawData[0].Split(this.ValueSeparator).ToList();
 
-                    //Create the rows.
+                    //Create the rows, replacing those held from an earlier load.
+                    this.rows.Clear();
                     for (int i = 1; i < rawData.Count; i++)
                     {
-                        // Rows are appended to existing ones, so loading twice duplicates the
-                        // data.
                         this.rows.Add(rawData[i].Split(this.ValueSeparator).ToList());
                     }
                 }

@@ -51,11 +51,11 @@ internal class ServerConfirmation(ServerConfirmationParameters parameters)
         // Remaining values are unsigned shorts.
         for (var i = 1; i < values.Length; ++i)
         {
-            // For i from 1 the index starts at offset 4; i = 12 reads bytes 26 and 27 of the
-            // 28-byte response.
-            values[i] = response[2 + 2 * i];
+            // The data words follow the address and function: i = 1 reads bytes 2 and 3, i = 12
+            // bytes 24 and 25, before the CRC.
+            values[i] = response[2 * i];
             values[i] <<= 8;
-            values[i] += response[2 + 2 * i + 1];
+            values[i] += response[2 * i + 1];
         }
 
         return true;

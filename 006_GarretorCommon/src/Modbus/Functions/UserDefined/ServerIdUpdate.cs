@@ -48,9 +48,9 @@ internal class ServerIdUpdate(ServerIdUpdateParameters parameters)
             return false;
 
         // Return value is an unsigned short.
-        values[0] = response[3];
+        values[0] = response[2];
         values[0] <<= 8;
-        values[0] += response[4];
+        values[0] += response[3];
         return true;
     }
 }
