@@ -49,7 +49,7 @@ internal static class FileDownloader
         Directory.CreateDirectory(Path.GetDirectoryName(localUri.LocalPath) ?? string.Empty);
 
         // Create a FileStream to write the downloaded data
-        var outputStream = new FileStream(
+        using var outputStream = new FileStream(
             localUri.LocalPath,
             FileMode.Create,
             FileAccess.Write,

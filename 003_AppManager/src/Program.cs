@@ -14,7 +14,7 @@ internal class Program
     [STAThread]
     static async Task Main(string[] args)
     {
-        new Mutex(true, AppMutexName, out bool createdNew);
+        using var appMutex = new Mutex(true, AppMutexName, out bool createdNew);
         if (!createdNew)
         {
             return;

@@ -10,8 +10,8 @@ internal class TrayIcon : IDisposable
     public TrayIcon(string appName, Icon icon)
     {
         notifyIcon = new NotifyIcon();
-        notifyIcon.Icon = new Icon("3SMcenter.ico");
-        notifyIcon.Text = "3SMcenter";
+        notifyIcon.Icon = icon;
+        notifyIcon.Text = appName;
         notifyIcon.Visible = true;
         notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
         notifyIcon.BalloonTipTitle = "3SM Center";

@@ -78,7 +78,7 @@ internal class UpdateManager
     /// <returns>The URI of the file.</returns>
     public Uri GetFileUri(ServerConfigFile file) =>
         new(
-            new Uri(ClientConfig.ClientPathType + "://" + Path.Combine(ClientConfig.ClientPath, ServerConfig.Version)),
+            new Uri((ClientConfig.ClientPathType + "://" + Path.Combine(ClientConfig.ClientPath, ServerConfig.Version)).AddTrailingSlashIfMissing()),
             file.Name + ".deploy");
 
     public static bool IsUserAgree() =>
