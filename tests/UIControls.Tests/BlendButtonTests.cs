@@ -1,4 +1,7 @@
+using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
+using Garretor.UIControls.WinForms;
 using Garretor.UIControls.WinForms.CustomButtons;
 using Xunit;
 
@@ -40,5 +43,41 @@ public class BlendButtonTests
         Assert.Equal(Color.Red.ToArgb(), PixelAtImage(button).ToArgb());
         button.Enabled = false;
         Assert.Equal(Color.Blue.ToArgb(), PixelAtImage(button).ToArgb());
+    }
+}
+
+public class BindingListAdapterTests
+{
+    static (ObservableCollection<string> source, BindingListAdapter<string> view, List<ListChangedEventArgs> changes) Adapter(params string[] items)
+    {
+        var source = new ObservableCollection<string>(items);
+        var view = new BindingListAdapter<string>(source) { FilterPredicate = item => item != "hidden" };
+        var changes = new List<ListChangedEventArgs>();
+        view.ListChanged += (sender, e) => changes.Add(e);
+        return (source, view, changes);
+    }
+
+    // An item inserted mid-source takes its source place in the view, with one ItemAdded.
+    [Fact]
+    public void InsertedItemTakesItsPlaceOnce()
+    {
+        var (source, view, changes) = Adapter("a", "hidden", "c");
+        source.Insert(2, "b");
+        Assert.Equal(new[] { "a", "b", "c" }, view);
+        var added = Assert.Single(changes);
+        Assert.Equal(ListChangedType.ItemAdded, added.ListChangedType);
+        Assert.Equal(1, added.NewIndex);
+    }
+
+    // An item removed from the source leaves the view with one ItemDeleted.
+    [Fact]
+    public void RemovedItemLeavesOnce()
+    {
+        var (source, view, changes) = Adapter("a", "b", "c");
+        source.Remove("b");
+        Assert.Equal(new[] { "a", "c" }, view);
+        var deleted = Assert.Single(changes);
+        Assert.Equal(ListChangedType.ItemDeleted, deleted.ListChangedType);
+        Assert.Equal(1, deleted.NewIndex);
     }
 }

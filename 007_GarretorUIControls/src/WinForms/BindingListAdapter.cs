@@ -60,11 +60,9 @@ namespace Garretor.UIControls.WinForms
                         
                         if (this._filterPredicate == null || this._filterPredicate(item))
                         {
-                            // Add already appends to the end and raises its own notification, so
-                            // the item can land out of source order and listeners are notified
-                            // twice.
-                            Add(item);
-                            OnListChanged(new(ListChangedType.ItemAdded, IndexOf(item)));
+                            // The item goes after the shown items that precede it in the source;
+                            // InsertItem raises the one ItemAdded notification.
+                            InsertItem(this.Count(shown => _underlyingList.IndexOf(shown) < e.NewStartingIndex), item);
                         }
                         
                         break;
@@ -73,13 +71,12 @@ namespace Garretor.UIControls.WinForms
                     {
                         T item = (T)e.OldItems![0]!;
                         // IndexOf finds the first equal item, so with duplicates the earliest copy
-                        // is removed.
+                        // is removed. RemoveItem raises the one ItemDeleted notification.
                         int index = IndexOf(item);
                         
                         if (index >= 0)
                         {
                             RemoveItem(index);
-                            OnListChanged(new(ListChangedType.ItemDeleted, index));
                         }
                         
                         break;
