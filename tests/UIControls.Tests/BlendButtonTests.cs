@@ -46,6 +46,33 @@ public class BlendButtonTests
     }
 }
 
+public class PanelTests
+{
+    // The index text is drawn in IndexTextColor, the header in HeaderTextColor.
+    [Fact]
+    public void DrawsTheIndexTextInItsColour()
+    {
+        using var panel = new ModbusPanel
+        {
+            Size = new Size(200, 100),
+            GradientStartColor = Color.Black,
+            GradientEndColor = Color.Black,
+            HeaderTextColor = Color.Blue,
+            IndexText = "IIII",
+            IndexFont = new Font(FontFamily.GenericSansSerif, 24, FontStyle.Bold),
+            IndexTextColor = Color.Red,
+            IndexTextLocation = new Point(180, 20),
+        };
+        using var bitmap = new Bitmap(200, 100);
+        panel.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 100));
+        bool red = false;
+        for (int x = 0; x < 200 && !red; x++)
+            for (int y = 0; y < 100 && !red; y++)
+                red = bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+        Assert.True(red);
+    }
+}
+
 public class BindingListAdapterTests
 {
     static (ObservableCollection<string> source, BindingListAdapter<string> view, List<ListChangedEventArgs> changes) Adapter(params string[] items)

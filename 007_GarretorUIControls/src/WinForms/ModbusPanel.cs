@@ -465,6 +465,8 @@ namespace Garretor.UIControls.WinForms
                 // IndexTextLocation gives the right edge of the index text, so the text grows
                 // leftward from that point.
                 Point textLocation = new Point(indexTextLocation.X - textSize.Width, indexTextLocation.Y);
+                // An enabled panel shows the index in its own colour, a disabled one in silver.
+                brush.Color = Enabled ? indexTextColor : Color.Silver;
                 e.Graphics.DrawString(indexText, indexFont, brush, textLocation);
             }
 
