@@ -396,10 +396,10 @@ namespace Garretor.UIControls.WinForms
                 // amount, stays inside the control. On a 200x100 panel with offset 5 the card is
                 // 194x94 at (0,0) and the shadow is 194x94 at (5,5).
                 var rect = new Rectangle(0, 0, Width - shadowOffset - 1, Height - shadowOffset - 1);
-                var pathShadow = MbPanelGraphics.GetRoundPath(
+                using var pathShadow = MbPanelGraphics.GetRoundPath(
                     new Rectangle(shadowOffset, shadowOffset, Width - shadowOffset - 1, Height - shadowOffset - 1),
                     depth);
-                var path = MbPanelGraphics.GetRoundPath(rect, depth);
+                using var path = MbPanelGraphics.GetRoundPath(rect, depth);
 
                 // No shadow is drawn with a zero corner depth, because zero-size arcs would give a
                 // degenerate path for the path brush.
@@ -422,10 +422,11 @@ namespace Garretor.UIControls.WinForms
                     }
                 }
 
-                var brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, GradientStartColor, GradientEndColor,
-                                                                             GradientMode);
+                using var brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, GradientStartColor, GradientEndColor,
+                                                                                   GradientMode);
                 e.Graphics.FillPath(brush, path);
-                e.Graphics.DrawPath(new Pen(Color.FromArgb(180, BorderColor), BorderWidth), path);
+                using var pen = new Pen(Color.FromArgb(180, BorderColor), BorderWidth);
+                e.Graphics.DrawPath(pen, path);
 
                 if (_image != null)
                 {
