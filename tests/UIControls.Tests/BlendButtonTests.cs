@@ -71,6 +71,16 @@ public class PanelTests
                 red = bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
         Assert.True(red);
     }
+
+    // Clearing the background image leaves the panel without one.
+    [Fact]
+    public void ClearsItsBackgroundImage()
+    {
+        using var panel = new DoubleBufferedPanel { Size = new Size(40, 30) };
+        panel.BackgroundImage = new Bitmap(10, 10);
+        panel.BackgroundImage = null;
+        Assert.Null(panel.BackgroundImage);
+    }
 }
 
 public class BindingListAdapterTests

@@ -23,6 +23,14 @@ namespace Garretor.UIControls.WinForms
             set
             {
                 Image image = value;
+                // The previous copy is released on return, after the new one is drawn (perhaps from it).
+                using Bitmap previous = this.renderBmp;
+                // A null image clears the background.
+                if (image == null)
+                {
+                    this.renderBmp = null;
+                    return;
+                }
                 // Premultiplied ARGB is a fast format for GDI+ drawing; a zero width or height
                 // makes this constructor throw.
                 this.renderBmp = new Bitmap(this.Width, this.Height, PixelFormat.Format32bppPArgb);
