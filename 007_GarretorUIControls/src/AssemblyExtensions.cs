@@ -16,9 +16,9 @@ namespace Garretor.UIControls
             // as embedded.
             string fullResourceName = BaseResourceNamespace + "." + relativeResourcePath.Replace('/', '.').Replace('\\', '.');
 
-            using Stream resourceStream = assembly.GetManifestResourceStream(fullResourceName)
-                                          ?? throw new InvalidOperationException($"Resource '{fullResourceName}' not found.");
-            // The image is read while the stream is still open; the stream is disposed on return.
+            Stream resourceStream = assembly.GetManifestResourceStream(fullResourceName)
+                                    ?? throw new InvalidOperationException($"Resource '{fullResourceName}' not found.");
+            // GDI+ may read from the stream for as long as the image lives, so the stream is left open.
             return Image.FromStream(resourceStream);
         }
     }
