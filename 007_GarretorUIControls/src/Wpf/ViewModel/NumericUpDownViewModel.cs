@@ -29,7 +29,7 @@ namespace Garretor.UIControls.Wpf.ViewModel
             // excluded set.
             this.Value = initialValue;
             // Duplicates in the excluded values collapse in the set; lookups use exact double
-            // equality, so 0.1 + 0.2 does not match an excluded 0.3.
+            // equality, so each step is rounded to DecimalPlaces first (0.1 + 0.2 gives 0.3).
             this.ExcludedValues = new HashSet<double>(excludedValues ?? Enumerable.Empty<double>());
         }
 
@@ -109,7 +109,7 @@ namespace Garretor.UIControls.Wpf.ViewModel
             do
             {
                 // With a zero increment and the current value excluded, this loop never ends.
-                potentialValue += this.Increment;
+                potentialValue = Math.Round(potentialValue + this.Increment, this.DecimalPlaces);
             } while (this.ExcludedValues.Contains(potentialValue));
 
             this.Value = potentialValue;
@@ -122,7 +122,7 @@ namespace Garretor.UIControls.Wpf.ViewModel
 
             do
             {
-                potentialValue -= this.Increment;
+                potentialValue = Math.Round(potentialValue - this.Increment, this.DecimalPlaces);
             } while (this.ExcludedValues.Contains(potentialValue));
 
             this.Value = potentialValue;
@@ -139,7 +139,7 @@ namespace Garretor.UIControls.Wpf.ViewModel
 
             do
             {
-                potentialValue += this.Increment;
+                potentialValue = Math.Round(potentialValue + this.Increment, this.DecimalPlaces);
 
                 if (potentialValue > this.MaxValue)
                 {
@@ -156,7 +156,7 @@ namespace Garretor.UIControls.Wpf.ViewModel
 
             do
             {
-                potentialValue -= this.Increment;
+                potentialValue = Math.Round(potentialValue - this.Increment, this.DecimalPlaces);
 
                 if (potentialValue < this.MinValue)
                 {
