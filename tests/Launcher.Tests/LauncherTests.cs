@@ -26,6 +26,8 @@ public class LauncherInstallTests : IDisposable
     {
         RunFrom(Directory.CreateDirectory(Path.Combine(root, "versions", "0.9.0")).FullName);
         string versionJson = Path.Combine(root, "version.json");
+        // No version.json yet: out of sync, not an error.
+        Assert.False(BootstrapperTools.IsVersionInSynch());
         File.WriteAllText(versionJson, """{"current":"0.9.0"}""");
 
         Assert.False(BootstrapperTools.IsVersionInSynch());
@@ -55,5 +57,20 @@ public class LauncherInstallTests : IDisposable
         Assert.True(File.Exists(Path.Combine(root, "bootstrapper.exe")));
         RunFrom(versionDir);
         Assert.False(StructureMigration.IsLegacyLayout());
+    }
+
+    [Fact]
+    public void FailedMigrationGivesTheRootFilesTheirNamesBack()
+    {
+        File.WriteAllText(Path.Combine(root, "3SM_Center.exe"), "old starter");
+        string legacyDir = Directory.CreateDirectory(Path.Combine(root, "Launcher")).FullName;
+        File.WriteAllText(Path.Combine(legacyDir, "Launcher.exe"), "launcher");
+        // No Compatibility folder: its copy fails after the root files were renamed.
+        RunFrom(legacyDir);
+
+        Assert.False(StructureMigration.TryMigrateToNewStructure());
+
+        Assert.Equal("old starter", File.ReadAllText(Path.Combine(root, "3SM_Center.exe")));
+        Assert.False(File.Exists(Path.Combine(root, "3SM_Center.exe.old")));
     }
 }

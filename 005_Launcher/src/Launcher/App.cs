@@ -33,12 +33,13 @@ namespace Launcher
         private static readonly Mutex MutexApp = new(false, AppMutexName);
         
         
-        protected override void OnStartup(StartupEventArgs e)
+        protected override async void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
-            // Startup runs without being awaited so OnStartup returns at once; the main window is
-            // created later through the dispatcher.
-            _ = StartupAsync();
+            // OnStartup returns at the first await of startup; the main window is created later
+            // through the dispatcher. An exception in startup reaches the dispatcher and ends the
+            // process instead of leaving it running without a window.
+            await StartupAsync();
         }
 
         protected override void OnExit(ExitEventArgs e)
@@ -105,8 +106,8 @@ namespace Launcher
             // this call must be in sync with installer!
             if (!BootstrapperTools.IsVersionInSynch())
             {
-                // Rewrites version.json with this build's version; a missing or unreadable file
-                // throws here and stops startup.
+                // Writes version.json with this build's version; an unreadable file throws in
+                // the check above and stops startup.
                 BootstrapperTools.UpdateCurrentAppVersion();
             }
 

@@ -14,6 +14,12 @@ namespace Garretor.Launcher
         private static readonly string versionJsonPath = Path.Combine(AppContext.BaseDirectory, "..", "..", "version.json");
         public static bool IsVersionInSynch()
         {
+            // A missing file (first run, or a launcher outside versions/) is out of sync, so it
+            // gets written.
+            if (!File.Exists(versionJsonPath))
+            {
+                return false;
+            }
             string json = File.ReadAllText(versionJsonPath);
             VersionInfo? version = JsonSerializer.Deserialize<VersionInfo>(json);
             // Compares the version parsed from the file with the running build; a file holding

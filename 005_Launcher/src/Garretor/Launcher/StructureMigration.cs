@@ -27,9 +27,11 @@ namespace Garretor.Launcher
 
             public static bool TryMigrateToNewStructure()
             {
+                // Found before the root's 3SM_Center.exe is renamed, which changes the answer.
+                var appRoot = GetAppRootPath();
+                var renaming = false;
                 try
                 {
-                    var appRoot = GetAppRootPath();
                     var versionDir = Path.Combine(appRoot, "versions", SuiteInfo.Version.ToString());
 
                     Directory.CreateDirectory(versionDir);
@@ -38,6 +40,7 @@ namespace Garretor.Launcher
                     CopyDirectory(AppContext.BaseDirectory, versionDir, true);
 
                     // Only top-level files are renamed to .old; root subfolders stay as they are.
+                    renaming = true;
                     MarkFilesOld(appRoot);
                     // The Compatibility folder's contents then become the new root files,
                     // including the bootstrapper started after migration.
@@ -47,8 +50,12 @@ namespace Garretor.Launcher
                 }
                 catch
                 {
-                    // Any exception, including one after files were already renamed, is reported
-                    // only as false.
+                    // Files already renamed to .old get their names back, so a failure leaves the
+                    // root files as they were; it is reported as false.
+                    foreach (FileInfo file in renaming ? new DirectoryInfo(appRoot).GetFiles("*.old") : [])
+                    {
+                        file.MoveTo(file.FullName.Substring(0, file.FullName.Length - ".old".Length), overwrite: true);
+                    }
                     return false;
                 }
             }

@@ -49,7 +49,7 @@ namespace Launcher.ViewModel
                     return;
                 }
 
-                var process = new Process { StartInfo = { FileName = exePath } };
+                using var process = new Process { StartInfo = { FileName = exePath } };
                 process.Start();
             }
             catch (Exception ex)
@@ -73,7 +73,10 @@ namespace Launcher.ViewModel
             {
                 try
                 {
-                    if (Process.GetProcessesByName(name).Length > 0)
+                    var processes = Process.GetProcessesByName(name);
+                    foreach (var process in processes)
+                        process.Dispose();
+                    if (processes.Length > 0)
                         return name;
                 }
                 catch (Exception ex)
