@@ -125,10 +125,13 @@ namespace PCUSB
 				if(UsbGlobals.deviceOpened==0)
 				{
 					//Make sure the device can be opened for writing and for reading.
-					UsbGlobals.CreateFileW((char*)((byte*)UsbGlobals.detailData + 4), 0x40000000u /* GENERIC_WRITE */, 3u /* FILE_SHARE_READ | FILE_SHARE_WRITE */, 0, 3u /* OPEN_EXISTING */, 0u, 0);  
+					int writeHandle = UsbGlobals.CreateFileW((char*)((byte*)UsbGlobals.detailData + 4), 0x40000000u /* GENERIC_WRITE */, 3u /* FILE_SHARE_READ | FILE_SHARE_WRITE */, 0, 3u /* OPEN_EXISTING */, 0u, 0);  
 					UsbGlobals.writeError = UsbGlobals.GetLastError();
-					UsbGlobals.CreateFileW((char*)((byte*)UsbGlobals.detailData + 4), 0x80000000u /* GENERIC_READ */, 3u /* FILE_SHARE_READ | FILE_SHARE_WRITE */, 0, 3u /* OPEN_EXISTING */, 0u, 0);  
+					int readHandle = UsbGlobals.CreateFileW((char*)((byte*)UsbGlobals.detailData + 4), 0x80000000u /* GENERIC_READ */, 3u /* FILE_SHARE_READ | FILE_SHARE_WRITE */, 0, 3u /* OPEN_EXISTING */, 0u, 0);  
 					UsbGlobals.readError = UsbGlobals.GetLastError();
+					// The two handles only served the check.
+					UsbGlobals.CloseHandle(writeHandle);
+					UsbGlobals.CloseHandle(readHandle);
 					
 					if ((UsbGlobals.readError == 0) && (UsbGlobals.writeError == 0))
 					{

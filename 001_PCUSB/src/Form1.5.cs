@@ -13,7 +13,8 @@ namespace PCUSB
 		{
 			string extension = "";
 			char[] chars = fileName.ToCharArray();
-			int lastDot = 0;
+			// With no dot the start lies past the end, so the extension is empty.
+			int lastDot = chars.Length;
 			int index = 0;
 			int length = chars.Length;
 			if (0 < length)

@@ -100,7 +100,8 @@ namespace PCUSB
         }
         private void dgvEX_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvEX.CurrentCell.ColumnIndex == 0)
+            // Emptying the grid leaves no current cell.
+            if (dgvEX.CurrentCell?.ColumnIndex == 0)
             {
                 dgvEX.CurrentCell.Selected = false;
             }    
@@ -119,7 +120,11 @@ namespace PCUSB
         }
         private void dgvSB_EX_SelectionChanged(object sender, EventArgs e)
         {
-            dgvSB_EX.CurrentCell.Selected = false;
+            // Emptying the grid leaves no current cell.
+            if (dgvSB_EX.CurrentCell != null)
+            {
+                dgvSB_EX.CurrentCell.Selected = false;
+            }
         }
 
         #endregion   ------ DataGridView Control ------
@@ -330,14 +335,14 @@ namespace PCUSB
         }
 
         /// <summary>
-        /// The calendar is made visible after it takes focus.
+        /// The calendar is made visible, then takes focus (a hidden control cannot).
         /// </summary>
         private void cmbEX_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
-                mCalendar.Focus();
                 mCalendar.Visible = true;
+                mCalendar.Focus();
             }
         }
 
