@@ -23,7 +23,7 @@ namespace _garraRa
         public void Save(string path)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(CommentsContainer));
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             using (FileStream stream = new FileStream(path, FileMode.Create))
             {
                 serializer.Serialize(stream, this);
@@ -31,20 +31,20 @@ namespace _garraRa
         }
 
         /// <summary>
-        /// Any failure, such as a missing file, bad XML or denied access, yields an empty
-        /// collection; a later Save then overwrites the file.
+        /// A missing file or folder yields an empty collection. Any other failure, such as bad XML
+        /// or denied access, is thrown, so that no later Save overwrites the comments kept there.
         /// </summary>
         public static CommentsContainer Load(string path)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(CommentsContainer));
             try
             {
-                using (FileStream stream = new FileStream(path, FileMode.Open))
+                using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
                     return serializer.Deserialize(stream) as CommentsContainer;
                 }
             }
-            catch
+            catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException)
             {
                 return new CommentsContainer();
             }

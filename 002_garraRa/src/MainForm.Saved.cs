@@ -103,12 +103,20 @@ namespace _garraRa
             if (SelectedDevice == null || grid.Rows[e.RowIndex].DataBoundItem is not InputRegister row)
                 return;
             DataGridViewColumn column = grid.Columns[e.ColumnIndex];
-            if (column == columnIRComment)
-                e.Value = CommentsOf(SelectedDevice).CommentsIR[Slot(row)];
-            else if (column == columnHRComment)
-                e.Value = CommentsOf(SelectedDevice).CommentsHR[Slot(row)];
-            else if (column == columnIRShow)
-                e.Value = DetailsOf(row)?.Show != false;
+            try
+            {
+                if (column == columnIRComment)
+                    e.Value = CommentsOf(SelectedDevice).CommentsIR[Slot(row)];
+                else if (column == columnHRComment)
+                    e.Value = CommentsOf(SelectedDevice).CommentsHR[Slot(row)];
+                else if (column == columnIRShow)
+                    e.Value = DetailsOf(row)?.Show != false;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidOperationException)
+            {
+                // A comments file that cannot be read is left as it is, and read again next time.
+                labelStatus.Text = "Comments.xml: " + ex.Message;
+            }
         }
 
         /// <summary>
@@ -123,9 +131,17 @@ namespace _garraRa
             DataGridViewColumn column = grid.Columns[e.ColumnIndex];
             if (column == columnIRComment || column == columnHRComment)
             {
-                Device_XML node = CommentsOf(SelectedDevice);
-                (column == columnIRComment ? node.CommentsIR : node.CommentsHR)[Slot(row)] = e.Value?.ToString() ?? "";
-                Comments.Save(DataFile("Comments.xml"));
+                try
+                {
+                    Device_XML node = CommentsOf(SelectedDevice);
+                    (column == columnIRComment ? node.CommentsIR : node.CommentsHR)[Slot(row)] = e.Value?.ToString() ?? "";
+                    Comments.Save(DataFile("Comments.xml"));
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidOperationException)
+                {
+                    // Nothing is saved over a comments file that cannot be read.
+                    labelStatus.Text = "Comments.xml: " + ex.Message;
+                }
             }
             else if (column == columnIRShow)
             {

@@ -290,9 +290,8 @@ namespace _garraRa
         public void Save(string path)
         {
             var serializer = new XmlSerializer(typeof(RegisterContainerHR));
-            // The path must contain a folder part. For a bare file name, GetDirectoryName returns
-            // an empty string and CreateDirectory throws.
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            // The full path gives a bare file name its folder, the current one.
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             // FileMode.Create overwrites an existing file.
             using (var stream = new FileStream(path, FileMode.Create))
             {
@@ -308,7 +307,7 @@ namespace _garraRa
             // devices.
             try
             {
-                using (var stream = new FileStream(path, FileMode.Open))
+                using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
                     return serializer.Deserialize(stream) as RegisterContainerHR;
                 }
@@ -412,7 +411,7 @@ namespace _garraRa
         {
             var serializer = new XmlSerializer(typeof(InpRegisterContainer));
             // Same folder rule and overwrite behaviour as RegisterContainerHR.Save.
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             using (var stream = new FileStream(path, FileMode.Create))
             {
                 serializer.Serialize(stream, this);
@@ -425,7 +424,7 @@ namespace _garraRa
             // As with RegisterContainerHR.Load, any failure returns an empty container.
             try
             {
-                using (var stream = new FileStream(path, FileMode.Open))
+                using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
                     return serializer.Deserialize(stream) as InpRegisterContainer;
                 }

@@ -60,6 +60,39 @@ public sealed class SavedDataTests : IDisposable
     }
 
     [Fact]
+    public void Job1_ACommentsFileThatCannotBeReadIsNotSavedOver()
+    {
+        string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), settings.AppDataFolder, "Comments.xml");
+        const string text = "<CommentsCollection><DevicesCollection><DeviceNode><Comments_IR>a & b</Comments_IR></DeviceNode></DevicesCollection></CommentsCollection>";
+        Directory.CreateDirectory(Path.GetDirectoryName(file)!);
+        File.WriteAllText(file, text);
+
+        using var form = StartWithDta();
+        Cell(form, "dataGridViewIR", 2, "columnIRComment").Value = "door sensor";
+
+        Assert.Equal(text, File.ReadAllText(file));
+        Assert.StartsWith("Comments.xml: ", Find<Label>(form, "labelStatus").Text);
+    }
+
+    [Fact]
+    public void Job1_CommentsSaveToABareFileNameInTheCurrentFolder()
+    {
+        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garraRa-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+        string previous = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = folder;
+        try
+        {
+            new CommentsContainer().Save("Comments.xml");
+            Assert.True(File.Exists(Path.Combine(folder, "Comments.xml")));
+        }
+        finally
+        {
+            Environment.CurrentDirectory = previous;
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
     public void Job2_ASavedConfigurationIsWrittenBackToADeviceOfThatType()
     {
         using (var form = StartWithDta())
