@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using _garraRa;
 using Garretor.Common.Pipe;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Xunit;
@@ -85,6 +86,39 @@ public class MainFormTests : IClassFixture<RunningApp>
         int shown = app.OnForm(() => ((ListBox)app.Form.Controls.Find("listBoxCatalog", true)[0]).Items.Count);
         Assert.True(shown >= 418);
         Assert.Equal(GarretorDeviceList.GetList().Count, shown);
+    }
+
+    [Fact]
+    public void Job1_SettingsWithCommentsAndTrailingCommasAreRead()
+    {
+        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garraRa-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+        string file = Path.Combine(folder, "appsettings.json");
+        File.WriteAllText(file, "{\n  // the data folder\n  \"AppSettings\": { \"AppDataFolder\": \"kept\", },\n}");
+        try
+        {
+            Assert.Equal("kept", new ConfigurationBuilder().AddSafeJsonFile(file).Build()["AppSettings:AppDataFolder"]);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void Job1_AMalformedSettingsFileIsMovedAsideAndConfigurationStillBuilds()
+    {
+        string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garraRa-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+        string file = Path.Combine(folder, "appsettings.json");
+        File.WriteAllText(file, "{ \"AppSettings\": ");
+        try
+        {
+            Assert.Null(new ConfigurationBuilder().AddSafeJsonFile(file).Build()["AppSettings:AppDataFolder"]);
+            Assert.Single(Directory.GetFiles(folder, "appsettings.json.corrupted_*"));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
     }
 
     [Fact]
