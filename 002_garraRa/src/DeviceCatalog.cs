@@ -184,7 +184,7 @@ public static class DeviceCatalog
         new LegacyDeviceProfile((DevType)1113, "DTSLM", Resources.PIC_DTS_M_transp, 10, 10, 0, false, false),
         new LegacyDeviceProfile((DevType)1114, "DTP-M", Resources.PIC_DTP_transp, 10, 10, 0, false, false),
         new LegacyDeviceProfile((DevType)1115, "DTPLM", Resources.PIC_DTP_transp, 10, 10, 0, false, false),
-        new LegacyDeviceProfile((DevType)21030, "DRPU", Resources.PIC_DIG_M_transp, 20, 10, 0, false, false),
+        new LegacyDeviceProfile((DevType)2103, "DRPU", Resources.PIC_DIG_M_transp, 20, 10, 0, false, false),
         new LegacyDeviceProfile((DevType)4000, "RTVS1-75L22", Resources.PIC_RTVS1, 30, 10, 0, false, false),
         new LegacyDeviceProfile((DevType)4001, "RTVS1-50L22", Resources.PIC_RTVS1, 30, 10, 0, false, false),
         new LegacyDeviceProfile((DevType)4002, "RTVS1-35L22", Resources.PIC_RTVS1, 30, 10, 0, false, false),

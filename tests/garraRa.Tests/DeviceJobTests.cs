@@ -71,6 +71,16 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
+    public void Job2_ADrpuIsKnownByTheCodeItReports()
+    {
+        using var form = NewForm("/nonexistent/ttyGarraRa");
+
+        // Its code lies in the 2100 block, between the DTECM's 2102 and the DIG-M's 2104.
+        Assert.Equal("DRPU", GarretorDeviceList.GetDevice((DevType)2103)?.GetClosestVersion(new Version(1, 0))?.DeviceName);
+        Assert.Equal(DevType.DEVICE_DRPU, (DevType)2103);
+    }
+
+    [Fact]
     public void Job3_PollDecodesTheRegistersDisablesRowsByConditionAndFillsSP()
     {
         using var line = new ModbusLine();
