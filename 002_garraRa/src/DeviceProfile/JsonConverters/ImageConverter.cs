@@ -17,7 +17,11 @@ namespace _garraRa.DeviceProfile.JsonConverters
             Image? embeddedImage = null;
             assembly.UseResourceStream(resourceName, stream =>
             {
-                embeddedImage = Image.FromStream(stream);
+                // An image needs its stream open for its whole life, and this one is closed after
+                // the callback: the image gets a copy of its own.
+                var copy = new MemoryStream();
+                stream.CopyTo(copy);
+                embeddedImage = Image.FromStream(copy);
             });
 
             // Null if the callback never runs.
