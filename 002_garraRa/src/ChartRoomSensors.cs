@@ -116,14 +116,14 @@ namespace _garraRa
             }          
 
             // For ranges reaching below zero, the left edge moves 10 further out: -20 becomes -30.
-            // tmrUpdate_Tick reloads _SensorRangeMin before each call for the types it handles, so
-            // for those the shift starts from a fresh value.
-            if (_SensorRangeMin < 0)
+            // The shift goes to a copy, so every run starts from the caller's or the tick's value.
+            double sensorRangeMin = _SensorRangeMin;
+            if (sensorRangeMin < 0)
             {
-                _SensorRangeMin -= 10;
+                sensorRangeMin -= 10;
             }
             // Span that picks the grid step. -30 to 45 gives 75.
-            range = _SensorRangeMax - _SensorRangeMin;
+            range = _SensorRangeMax - sensorRangeMin;
 
             // Grid step by span: up to 10 gives 1, up to 100 gives 10, up to 200 gives 20, and so
             // on. Above 100000 it stays 25000. A zero span, as from the "Off" source, gets 1.
@@ -144,16 +144,16 @@ namespace _garraRa
             // designer.
             chartAnOut.ChartAreas["ChartAreaOut"].AxisX.Interval = interval;
 
-            // The cast binds to _SensorRangeMin before the division. Any fraction is dropped
+            // The cast binds to sensorRangeMin before the division. Any fraction is dropped
             // first, then the integer division truncates toward zero: -25 with interval 10 gives
             // -2, and -20 after the multiply.
-            int X_Start = (int)_SensorRangeMin / interval;
+            int X_Start = (int)sensorRangeMin / interval;
             X_Start *= interval;
 
             // Truncation toward zero lands above a negative minimum, so one step back gives the
             // floor: -20 is above -25, so it becomes -30. For positive minimums the quotient
             // already floors: 5 with interval 10 gives 0.
-            if (X_Start > _SensorRangeMin) X_Start -= interval;
+            if (X_Start > sensorRangeMin) X_Start -= interval;
 
             chartAnOut.ChartAreas[0].AxisX.Minimum = X_Start;
             // The division is in double, so this is simply the maximum plus one interval, not
@@ -169,7 +169,6 @@ namespace _garraRa
                 case DevType.DEVICE_RSTHX_V2:
                 case DevType.DEVICE_DSTHX_V2:
                 case DevType.DEVICE_DSMFX_V2:
-                case DevType.DEVICE_DTECM:
                     if (_ChannelNumber == 1)
                     {
                         // Output limits per channel come from the speed settings, cut to int.
@@ -307,7 +306,7 @@ namespace _garraRa
             {
                 List_Points[0, 0] = chartAnOut.ChartAreas[0].AxisX.Minimum;
                 List_Points[0, 1] = _AnalogOutMin;
-                List_Points[1, 0] = _SensorRangeMin;
+                List_Points[1, 0] = sensorRangeMin;
                 List_Points[1, 1] = _AnalogOutMin;
                 List_Points[2, 0] = _WorkRangeMin;
                 List_Points[2, 1] = _AnalogOutMin;
@@ -326,7 +325,7 @@ namespace _garraRa
 
                 List_Points[0, 0] = chartAnOut.ChartAreas[0].AxisX.Minimum;
                 List_Points[0, 1] = _OutputOverrideValue;
-                List_Points[1, 0] = _SensorRangeMin;
+                List_Points[1, 0] = sensorRangeMin;
                 List_Points[1, 1] = _OutputOverrideValue;
                 List_Points[2, 0] = _WorkRangeMin;
                 List_Points[2, 1] = _OutputOverrideValue;
@@ -544,9 +543,11 @@ namespace _garraRa
                         _WorkRangeMin = SP.TEMP_Ranges[SP.Temp_RangeI, 0];
                         _WorkRangeMax = SP.TEMP_Ranges[SP.Temp_RangeI, 1];
 
-                        // These types read the override flag per channel from the device on each
-                        // call, so Load switches between ramp and flat line as the flag changes.
+                        // These types read the override flag and value per channel from the device
+                        // on each call, so Load switches between ramp and flat line as the flag
+                        // changes.
                         _OutputOverride = SP.MB_DirectControl;
+                        _OutputOverrideValue = (double)SP.Voverride_Out_1;
                     }
                     else if (_ChannelNumber == 2)
                     {
@@ -559,6 +560,7 @@ namespace _garraRa
                         _WorkRangeMax = SP.RH_Ranges[SP.RH_RangeI, 1];
 
                         _OutputOverride = SP.MB_DirectControl_2;
+                        _OutputOverrideValue = (double)SP.Voverride_Out_2;
                     }
                     else if (_ChannelNumber == 3)
                     {
@@ -571,6 +573,7 @@ namespace _garraRa
                         _WorkRangeMax = SP.CO2_Ranges[SP.CO2_RangeI, 1];
 
                         _OutputOverride = SP.MB_DirectControl_3;
+                        _OutputOverrideValue = (double)SP.Voverride_Out_3;
                     }
                     break;
                 case DevType.DEVICE_RSMFX_V2:
@@ -691,12 +694,12 @@ namespace _garraRa
                                 chartAnOut.Series[1].Points[0].YValues[0] = SP.AnOut5_Level;
                                 chartAnOut.Series[1].Points[0].XValue = SP.NO2_Level;
 
-                                _SensorRangeMin = (int)SP.Custom_NO2_Range_Min;
-                                _SensorRangeMax = (int)SP.Custom_NO2_Range_Max;
-                                _WorkRangeMin = (int)SP.Custom_NO2_Range_Min;
-                                _WorkRangeMax = (int)SP.Custom_NO2_Range_Max;
-                                _AlertRangeMin = (int)SP.Custom_NO2_Alert_Min;
-                                _AlertRangeMax = (int)SP.Custom_NO2_Alert_Max;
+                                _SensorRangeMin = (double)SP.Custom_NO2_Range_Min;
+                                _SensorRangeMax = (double)SP.Custom_NO2_Range_Max;
+                                _WorkRangeMin = (double)SP.Custom_NO2_Range_Min;
+                                _WorkRangeMax = (double)SP.Custom_NO2_Range_Max;
+                                _AlertRangeMin = (double)SP.Custom_NO2_Alert_Min;
+                                _AlertRangeMax = (double)SP.Custom_NO2_Alert_Max;
 
                                 _QuantityTitle = "NO₂, [ppm]";
                                 _Quantity = "ppm";
@@ -1265,6 +1268,8 @@ namespace _garraRa
                     }
                     break;
                 case DevType.DEVICE_SPD_2K0:
+                    _QuantityTitle = "DP, [Pa]";
+                    _Quantity = "Pa";
                     if (_ChannelNumber == 1)
                     {
                         chartAnOut.Series[1].Points[0].YValues[0] = SP.AnOut1_Level;
@@ -1289,6 +1294,8 @@ namespace _garraRa
                     }
                     break;
                 case DevType.DEVICE_SPD_6K0:
+                    _QuantityTitle = "DP, [Pa]";
+                    _Quantity = "Pa";
                     if (_ChannelNumber == 1)
                     {
                         chartAnOut.Series[1].Points[0].YValues[0] = SP.AnOut1_Level;

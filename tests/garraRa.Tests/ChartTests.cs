@@ -67,6 +67,36 @@ public class ChartTests
     }
 
     [Fact]
+    public void Job1_DtecmDrawsItsOutputLimitsReversed()
+    {
+        SP.AnOut_Mode_1 = 1;
+        SP.Min_Out_AO_1 = 20;
+        SP.Max_Out_AO_1 = 80;
+        SP.MinSpeed = 0;
+        SP.MaxSpeed = 100;
+        SP.MB_DirectControl = 0;
+        using var form = WithDevice(DevType.DEVICE_DTECM);
+
+        using var chart = (Form)form.OpenChart()!;
+
+        Assert.Equal(new[] { 80d, 80, 80, 20, 20 }, ChartOf(chart, "chartAnOut").Series[0].Points.Select(p => p.YValues[0]));
+    }
+
+    [Fact]
+    public void Job1_ADualPressureDeviceTitlesItsAxisWithPressure()
+    {
+        SP.DiffPressRange = 0;
+        SP.DPrange_SPS[0, 0] = 0;
+        SP.DPrange_SPS[0, 1] = 2000;
+        SP.MB_DirectControl = 0;
+        using var form = WithDevice(DevType.DEVICE_SPD_2K0);
+
+        using var chart = (Form)form.OpenChart()!;
+
+        Assert.Equal("DP, [Pa]", ChartOf(chart, "chartAnOut").ChartAreas[0].AxisX.Title);
+    }
+
+    [Fact]
     public void Job2_Ao2ShowsTheSecondOutput()
     {
         SP.RH_RangeI = 0;
