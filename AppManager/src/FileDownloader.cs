@@ -85,8 +85,6 @@ internal static class FileDownloader
         {
             throw new NotSupportedException($"URI scheme '{remoteUri.Scheme}' is not supported");
         }
-
-        outputStream.Dispose();
     }
 
     public static async Task DownloadFilesInParallelAsync(

@@ -36,13 +36,13 @@ internal class Program
         {
             if (UpdateManager.IsUserAgree())
             {
-                var appShutdown1 = Task.WhenAll(
+                var appShutdown = Task.WhenAll(
                     PipeRegistry.Pipes.Select(pipe => PipeClient.SendMessageAsync(pipe, "shutdown"))
                 );
                 var delay = Task.Delay(2000);
 
                 // Wait for either the shutdown command to finish or 2 seconds to pass
-                _ = await Task.WhenAny(appShutdown1, delay);
+                _ = await Task.WhenAny(appShutdown, delay);
 
                 // Send the shutdown command, do not wait for a response as it could timeout
                 foreach (var pipe in PipeRegistry.Pipes)

@@ -1,5 +1,3 @@
-using AppManager.Core;
-
 namespace AppManager.Core
 {
     internal static class ConfigHelper

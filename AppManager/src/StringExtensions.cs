@@ -2,7 +2,7 @@ using System;
 
 namespace AppManager;
 
-internal static class StringExtesions
+internal static class StringExtensions
 {
     public static string AddTrailingSlashIfMissing(this string str)
     {
