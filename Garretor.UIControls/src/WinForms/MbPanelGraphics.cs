@@ -25,9 +25,4 @@ namespace Garretor.UIControls.WinForms
             return path;
         }
     }
-
-    class MbPanelGlobals
-    {
-        public const string GCategory = "MbPanel";
-    }
 }

@@ -1,0 +1,7 @@
+namespace Garretor.UIControls.WinForms
+{
+    class MbPanelGlobals
+    {
+        public const string GCategory = "MbPanel";
+    }
+}
