@@ -22,11 +22,10 @@ namespace Garretor.UIControls.WinForms
             get { return this.renderBmp; }
             set
             {
-                Image image = value;
                 // The previous copy is released on return, after the new one is drawn (perhaps from it).
                 using Bitmap previous = this.renderBmp;
                 // A null image clears the background.
-                if (image == null)
+                if (value == null)
                 {
                     this.renderBmp = null;
                     return;
@@ -37,7 +36,7 @@ namespace Garretor.UIControls.WinForms
                 Graphics gfx = Graphics.FromImage(this.renderBmp);
 
                 // Create new bitmap from selected image, resized to control size.
-                gfx.DrawImage(image, 0, 0, this.Width, this.Height);
+                gfx.DrawImage(value, 0, 0, this.Width, this.Height);
                 gfx.Dispose();
             }
         }
