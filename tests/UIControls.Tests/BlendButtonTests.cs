@@ -25,7 +25,7 @@ public class BlendButtonTests
         return bitmap.GetPixel(button.ImgPadding + 8, button.Height / 2);
     }
 
-    // A disabled button (001 disables its buttons while it talks to the device) shows
+    // A disabled button (PCUSB disables its buttons while it talks to the device) shows
     // ImageInactive; enabled again, ImageNormal.
     [Fact]
     public void DrawsTheImageOfItsState()
