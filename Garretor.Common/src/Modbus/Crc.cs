@@ -12,7 +12,7 @@ static class Crc
     public static ushort Calculate(byte[] message)
     {
         var crc = (ushort)0xFFFF;
-        for(var pos = 0; pos < (int)message.Length - 2; pos++)
+        for(var pos = 0; pos < message.Length - 2; pos++)
         {
             crc ^= (ushort)message[pos];
             for(var i = 8; i != 0; i--)

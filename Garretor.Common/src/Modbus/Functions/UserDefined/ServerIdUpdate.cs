@@ -30,7 +30,7 @@ internal class ServerIdUpdate(ServerIdUpdateParameters parameters)
         frame[6] = (byte)0x1a;
         // The new id is written big-endian at offsets 7 and 8.
         frame[7] = (byte)(Parameters.NewId >> 8);
-        frame[8] = (byte)Parameters.NewId;
+        frame[8] = Parameters.NewId;
         // Uid and Pid are each expected to be 12 bytes, starting at offsets 9 and 21.
         Parameters.Uid.CopyTo(frame, 9);
         Parameters.Pid.CopyTo(frame, 9 + 12);
