@@ -110,9 +110,7 @@ namespace Garretor.Common.CsvProcessor
             foreach(CsvEntry entry in data)
             {
                 // A duplicate key in one call overwrites the earlier value in the same row.
-                int indexOf = this.header.IndexOf(entry.key);
-
-                newRow[indexOf] = entry.value;
+                newRow[this.header.IndexOf(entry.key)] = entry.value;
             }
 
             this.rows.Add(newRow);

@@ -92,8 +92,7 @@ abstract class FunctionBase<TParameters>
         get
         {
             // Hex bytes without zero padding, e.g. {0x01, 0x0A} gives "1 : A".
-            var frame_string = RequestFrame.Select(b => b.ToString("X"));
-            return string.Join(" : ", frame_string);
+            return string.Join(" : ", RequestFrame.Select(b => b.ToString("X")));
         }
     }
 
