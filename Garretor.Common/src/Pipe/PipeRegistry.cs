@@ -9,7 +9,7 @@ public static class PipeRegistry
 
     /// <summary>
     /// Every pipe name is this prefix plus a module name, e.g. "3SMcenter" + "Launcher" gives
-    /// "3SMcenter" + "Launcher" joined with no separator.
+    /// "3SMcenterLauncher".
     /// </summary>
     public const string PipePrefix = "3SMcenter";
 

@@ -8,7 +8,7 @@ class ReadCoils : FunctionBase<ReadCoilsParameters>
     {
         RequestFrame = new byte[8];
         // Address, function, byte count and 2 CRC bytes plus one data byte per 8 coils. For
-        // example, 10 coils gives (10-1)/8+6 = 7 bytes. A count of 0 gives 5.
+        // example, 10 coils gives (10-1)/8+6 = 7 bytes. A count of 0 gives 6.
         ResponseFrame = new byte[(this.Parameters.RegisterCount - 1) / 8 + 6];
         ResponseValues = new short[this.Parameters.RegisterCount];
     }

@@ -20,7 +20,7 @@ internal class ServerIntroduction(ServerIntroductionParameters parameters)
     /// <inheritdoc />
     public override void PrepareRequestFrame(byte[] frame)
     {
-        // Six-byte frame: id, code, four fixed 0xaa bytes, CRC.
+        // Eight-byte frame: id, code, four fixed 0xaa bytes, CRC.
         frame[0] = Parameters.ServerId;
         frame[1] = (byte)FunctionCode;
         frame[2] = (byte)0xaa;

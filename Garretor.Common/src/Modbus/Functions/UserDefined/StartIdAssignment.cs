@@ -20,7 +20,7 @@ internal class StartIdAssignment(StartIdAssignmentParameters parameters)
     /// <inheritdoc />
     public override void PrepareRequestFrame(byte[] frame)
     {
-        // Same six-byte fixed frame as Server introduction, differing only in function code.
+        // Same eight-byte fixed frame as Server introduction, differing only in function code.
         frame[0] = Parameters.ServerId;
         frame[1] = (byte)FunctionCode;
         frame[2] = (byte)0xaa;
