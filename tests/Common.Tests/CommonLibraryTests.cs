@@ -102,7 +102,7 @@ public class PipeTests
         _ = server.StartAsync();
 
         await PipeClient.SendMessageAsync(pipeName, "unknown");
-        // On Unix a connection made while the server swaps listeners can be lost: resend, as 003 does.
+        // On Unix a connection made while the server swaps listeners can be lost: resend, as AppManager does.
         for (int i = 0; i < 5 && !shutdown.Task.IsCompleted; i++)
         {
             await PipeClient.SendMessageAsync(pipeName, PipeRegistry.ShutdownCommand);

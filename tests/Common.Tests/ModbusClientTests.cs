@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Common.Tests;
 
-/// <summary>006's client against the device stand-in (stubs/ModbusDevice/devices.json).</summary>
+/// <summary>The Modbus client against the device stand-in (stubs/ModbusDevice/devices.json).</summary>
 public class ModbusClientTests
 {
     static ModbusClient Open(ModbusLine line)
