@@ -118,14 +118,14 @@ public class ModbusClient
 
     public bool SendFc21(byte address, ushort fileNumber, ushort recordNumber, byte[] recordData)
     {
-        var Function21 = new WriteFileRecord(new WriteFileRecordParameters(address, fileNumber, recordNumber, recordData));
-        var success = Function21.SendRequestWithTimeout(sp, out var read_value, out var error_message);
+        var function21 = new WriteFileRecord(new WriteFileRecordParameters(address, fileNumber, recordNumber, recordData));
+        var success = function21.SendRequestWithTimeout(sp, out var read_value, out var error_message);
         if(!success)
         {
             Status = "Error in read/write event: " + error_message;
             return false;
         }
-        Status = "Write successful : " + Function21.RequestFrameString + " @@";
+        Status = "Write successful : " + function21.RequestFrameString + " @@";
         return true;
 
     }
