@@ -37,7 +37,7 @@ internal class Program
             if (UpdateManager.IsUserAgree())
             {
                 var appShutdown = Task.WhenAll(
-                    PipeRegistry.Pipes.Select(pipe => PipeClient.SendMessageAsync(pipe, "shutdown"))
+                    PipeRegistry.Pipes.Select(pipe => PipeClient.SendMessageAsync(pipe, PipeRegistry.ShutdownCommand))
                 );
                 var delay = Task.Delay(2000);
 
@@ -47,7 +47,7 @@ internal class Program
                 // Send the shutdown command, do not wait for a response as it could timeout
                 foreach (var pipe in PipeRegistry.Pipes)
                 {
-                    await PipeClient.SendMessageAsync(pipe, "shutdown");
+                    await PipeClient.SendMessageAsync(pipe, PipeRegistry.ShutdownCommand);
                 }
 
                 string newAppDirectory = UpdateManager.InstallUpdate(
