@@ -28,7 +28,7 @@ namespace Launcher
         /// Both sides of the "show" and "shutdown" messages derive the pipe name the same way, so a
         /// second instance finds the first.
         /// </summary>
-        private static readonly string PipeName = string.Concat("3SMcenter", SuiteInfo.Modules.LauncherApp);
+        private static readonly string PipeName = string.Concat(PipeRegistry.PipePrefix, SuiteInfo.Modules.LauncherApp);
         private static readonly Mutex MutexOld = new(false, AppMutexOldName);
         private static readonly Mutex MutexApp = new(false, AppMutexName);
         
@@ -70,7 +70,7 @@ namespace Launcher
                 IsFirstInstance = false;
                 // A second instance only asks the running one to surface its window, then exits
                 // without touching the install.
-                await PipeClient.SendMessageAsync(PipeName, "show");
+                await PipeClient.SendMessageAsync(PipeName, PipeRegistry.ShowCommand);
                 Current.Shutdown();
                 return;
             }
@@ -78,8 +78,8 @@ namespace Launcher
             // The server starts before migration so later instances can still reach this one while
             // its message boxes are open.
             PipeServer server = new(PipeName);
-            server.AddMessageListener("show", () => Dispatcher.InvokeAsync(BringMainWindowToFront).Task);
-            server.AddMessageListener("shutdown", () => Dispatcher.InvokeAsync(Current.Shutdown).Task);
+            server.AddMessageListener(PipeRegistry.ShowCommand, () => Dispatcher.InvokeAsync(BringMainWindowToFront).Task);
+            server.AddMessageListener(PipeRegistry.ShutdownCommand, () => Dispatcher.InvokeAsync(Current.Shutdown).Task);
             _ = server.StartAsync();
 
             // Check for pre-5.7 structure and migrate if needed
