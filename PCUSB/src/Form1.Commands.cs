@@ -209,7 +209,7 @@ namespace PCUSB
 				}
 				// last_memoryRegion ends as the region count, one past the last index.
 				last_memoryRegion = memoryRegionsDetected;
-				switch (Module1.gu)
+				switch (Module1.UiLanguage)
 				{
 				case Languages.EN:
 				{
@@ -264,11 +264,11 @@ namespace PCUSB
 				// start.
 				if (answer.Equals("1"))
 				{
-					if (Module1.hb == 1)
+					if (Module1.DeviceQueried == 1)
 					{
 						listBox1.Items.Clear();
 						enablePrint = true;
-						if (Module1.hb == 1)
+						if (Module1.DeviceQueried == 1)
 						{
 							ThreadStart start = ReadThreadStart;
 							Thread thread = new Thread(start);
@@ -279,9 +279,9 @@ namespace PCUSB
 				}
 				else
 				{
-					// When Module1.eu is 55, a cancelled read loads default values instead. eu is
-					// cleared afterwards, so this applies to one attempt only.
-					if (Module1.eu == 55)
+					// When Module1.ReadAfterQuery is 55, a cancelled read loads default values
+					// instead. It is cleared afterwards, so this applies to one attempt only.
+					if (Module1.ReadAfterQuery == 55)
 					{
 						bootloaderState = byte.MaxValue;
 						Color color9 = Color.FromArgb(98, 137, 175);
@@ -294,7 +294,7 @@ namespace PCUSB
 					}
 					EnableButtons();
 				}
-				Module1.eu = 0;
+				Module1.ReadAfterQuery = 0;
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace PCUSB
 				listBox1.Items.Clear();
 				enablePrint = true;
 				string answer;
-				switch (Module1.gu)
+				switch (Module1.UiLanguage)
 				{
 				case Languages.EN:
 				{
@@ -411,16 +411,16 @@ namespace PCUSB
 				switch (cmb_Language.SelectedIndex)
 				{
 				default:
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					break;
 				case 1:
-					Module1.gu = Languages.FR;
+					Module1.UiLanguage = Languages.FR;
 					break;
 				case 2:
-					Module1.gu = Languages.GE;
+					Module1.UiLanguage = Languages.GE;
 					break;
 				case 3:
-					Module1.gu = Languages.NL;
+					Module1.UiLanguage = Languages.NL;
 					break;
 				}
 			}
@@ -429,16 +429,16 @@ namespace PCUSB
 				switch (cmb_Language.SelectedIndex)
 				{
 				default:
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					break;
 				case 1:
-					Module1.gu = Languages.LT;
+					Module1.UiLanguage = Languages.LT;
 					break;
 				case 2:
-					Module1.gu = Languages.SP;
+					Module1.UiLanguage = Languages.SP;
 					break;
 				case 3:
-					Module1.gu = Languages.RU;
+					Module1.UiLanguage = Languages.RU;
 					break;
 				}
 			}
@@ -447,11 +447,11 @@ namespace PCUSB
 				switch (cmb_Language.SelectedIndex)
 				{
 				default:
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					break;
 				case 1:
 				{
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					Color color3 = Color.FromArgb(98, 137, 175);
 					MBE.MyMessageBox.ShowBox(text, "", color3, pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
@@ -459,7 +459,7 @@ namespace PCUSB
 				}
 				case 2:
 				{
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					Color color2 = Color.FromArgb(98, 137, 175);
 					MBE.MyMessageBox.ShowBox(text, "", color2, pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
@@ -467,7 +467,7 @@ namespace PCUSB
 				}
 				case 3:
 				{
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					Color color = Color.FromArgb(98, 137, 175);
 					MBE.MyMessageBox.ShowBox(text, "", color, pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
@@ -480,11 +480,11 @@ namespace PCUSB
 				switch (cmb_Language.SelectedIndex)
 				{
 				default:
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					break;
 				case 1:
 				{
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					Color color4 = Color.FromArgb(98, 137, 175);
 					MBE.MyMessageBox.ShowBox(text, "", color4, pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
@@ -492,7 +492,7 @@ namespace PCUSB
 				}
 				case 2:
 				{
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					Color color2 = Color.FromArgb(98, 137, 175);
 					MBE.MyMessageBox.ShowBox(text, "", color2, pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
@@ -500,7 +500,7 @@ namespace PCUSB
 				}
 				case 3:
 				{
-					Module1.gu = Languages.EN;
+					Module1.UiLanguage = Languages.EN;
 					Color color = Color.FromArgb(98, 137, 175);
 					MBE.MyMessageBox.ShowBox(text, "", color, pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
@@ -510,7 +510,7 @@ namespace PCUSB
 			}
 			btnConfirmEX.Enabled = false;
 			btnDeleteEX.Enabled = false;
-			Change_Language(Module1.gu);
+			Change_Language(Module1.UiLanguage);
 		}
 
 		private void cmbSetRange_SelectedIndexChanged(object sender, EventArgs e)

@@ -61,7 +61,7 @@ namespace PCUSB
 		private void DeviceRemoved()
 		{
 			deviceAttached = false;
-			Module1.hb = 0;
+			Module1.DeviceQueried = 0;
 			panelDevice.Visible = false;
 			pbSen4.Visible = false;
 			btnDP.Enabled = btn_DP_restore = false;
@@ -71,7 +71,7 @@ namespace PCUSB
 			btn_ExportHex.Enabled = btn_ExportHex_restore = false;
 			btn_OpenProgramFile.Enabled = btn_OpenProgramFile_restore = false;
 			btn_DumpMemory.Enabled = btn_DumpMemory_restore = false;
-			switch (Module1.gu)
+			switch (Module1.UiLanguage)
 			{
 			case Languages.Lithuanian:
 				listBox1.Items.Add("Prietaisas neprijungtas.");
@@ -117,11 +117,12 @@ namespace PCUSB
 
 		/// <summary>
 		/// Asks the device for its memory regions (at most 6 records of type, address and size)
-		/// and the bytes per address. Reads are allowed (Module1.hb) once it has answered.
+		/// and the bytes per address. Reads are allowed (Module1.DeviceQueried) once it has
+		/// answered.
 		/// </summary>
 		private void QueryThreadStart()
 		{
-			Module1.hb = 0;
+			Module1.DeviceQueried = 0;
 			int handle = OpenDevice();
 			if (handle == -1)
 			{
@@ -147,7 +148,7 @@ namespace PCUSB
 				count++;
 			}
 			memoryRegionsDetected = count;
-			Module1.hb = 1;
+			Module1.DeviceQueried = 1;
 			QueryThreadResults = 1;
 		}
 

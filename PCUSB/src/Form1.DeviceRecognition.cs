@@ -378,22 +378,22 @@ namespace PCUSB
 			// byte.
 			sbyte tensComing = (sbyte)System.Convert.ToChar(low[0]);
 			sbyte unitsComing = (sbyte)System.Convert.ToChar(high[0]);
-			n1 = (int)StringToHex(low);
+			statusHigh = (int)StringToHex(low);
 			int ansx = (int)StringToHex(high);
-			n2 = ansx;
+			statusLow = ansx;
 			// The two digits form one status byte, tens digit as the high nibble: "57" gives
 			// 5*16+7 = 87.
-			int ansy = ansx + (n1 * 16);
-			n3 = ansy;
+			int ansy = ansx + (statusHigh * 16);
+			statusByte = ansy;
 			// Bits 6-7 hold the language index, read back by GetLanguageVersion: 87/64 = 1.
-			lnm = (ansy / 64);  // shift right by 6
+			languageIndex = (ansy / 64);  // shift right by 6
 			
 			// Bits 0-2 hold the hardware revision: 87%8 = 7.
 			int ans = ansy % 8; //get hw
-			hwnm = ans;
+			hardwareRevision = ans;
 			// Bits 3-5 hold the firmware release: (87>>3)&7 = 2.
 			int ans2 = ((ansy >> 3) & 0x07);
-			fwnm = ans2; //get fw
+			firmwareRelease = ans2; //get fw
 
 			// SW_times depends on both the decoded revisions and the series, so DeviceRecognition
 			// must set MyDeviceSeries before this point.
@@ -409,11 +409,11 @@ namespace PCUSB
 			{
 				SW_times = false;
 			}
-			label = label + " - HW Revision: 0" +	Convert.ToString(hwnm) + 
-					"; FW Release: " + Convert.ToString(fwnm) + ".00";
+			label = label + " - HW Revision: 0" +	Convert.ToString(hardwareRevision) + 
+					"; FW Release: " + Convert.ToString(firmwareRelease) + ".00";
 			// Hardware revision 4 and above widens the allowed set point and off level ranges on
 			// both the TEDS and TCDS controls; lower revisions get the narrow range.
-			if (hwnm >= 4)
+			if (hardwareRevision >= 4)
 			{
 				// Each Minimum is set before its Maximum. Switching from the narrow range to the
 				// wide one never leaves Minimum above Maximum in between, because the new minimum
@@ -472,22 +472,22 @@ namespace PCUSB
 			string byte1;
 			string byte2;
 
-			// This repeats the status-byte decode from DeviceRecognition so lnm, hwnm and fwnm are
-			// refreshed; the label comes from MyDeviceAttachedType, which DeviceRecognition must
-			// have set first.
+			// This repeats the status-byte decode from DeviceRecognition so languageIndex,
+			// hardwareRevision and firmwareRelease are refreshed; the label comes from
+			// MyDeviceAttachedType, which DeviceRecognition must have set first.
 			byte1 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
 			byte2 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
 			tensComing = (sbyte)System.Convert.ToChar(byte1[0]);
 			unitsComing = (sbyte)System.Convert.ToChar(byte2[0]);
-			n1 = (int)StringToHex(byte1);
+			statusHigh = (int)StringToHex(byte1);
 			int ansx = (int)StringToHex(byte2);
-			n2 = ansx;
-			int ansy = ansx + (n1 * 16);
-			n3 = ansy;
-			lnm = (ansy / 64);  // shift right by 6
+			statusLow = ansx;
+			int ansy = ansx + (statusHigh * 16);
+			statusByte = ansy;
+			languageIndex = (ansy / 64);  // shift right by 6
 			
-			hwnm = ansy % 8; //get hw
-			fwnm = ((ansy >> 3) & 0x07); //get fw
+			hardwareRevision = ansy % 8; //get hw
+			firmwareRelease = ((ansy >> 3) & 0x07); //get fw
 
 			label = MyDeviceAttachedType;
 			if (label.Equals("Unknown")) 
@@ -495,8 +495,8 @@ namespace PCUSB
 				return label;
 			}
 
-			label = label + "\n HW Revision: 0" + Convert.ToString(hwnm);
-			label = label + "\n FW Release: " + Convert.ToString(fwnm);
+			label = label + "\n HW Revision: 0" + Convert.ToString(hardwareRevision);
+			label = label + "\n FW Release: " + Convert.ToString(firmwareRelease);
 			label = label + ".00";
 			return label;
 		}
@@ -506,10 +506,10 @@ namespace PCUSB
 		{
 			string label = "Unknown";
 			string byte1 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
-			// The language is taken only from lnm, so this gives a current answer only after one
-			// of the recognition methods has run. lnm values 0..3 cover both bits; any other value
-			// stays "Unknown".
-			int ans = lnm;
+			// The language is taken only from languageIndex, so this gives a current answer only
+			// after one of the recognition methods has run. languageIndex values 0..3 cover both
+			// bits; any other value stays "Unknown".
+			int ans = languageIndex;
 			if(ans == 0x0) //00
 			{
 				label = "EN";
@@ -582,7 +582,7 @@ namespace PCUSB
 			listBox1.Items.Clear();
 			enablePrint = true;
 
-			switch (Module1.gu)
+			switch (Module1.UiLanguage)
 			{
 				case Languages.EN:
 					listBox1.Items.Add("Device attached.");
@@ -632,7 +632,7 @@ namespace PCUSB
 			label = DeviceRecognition();
 
 			enablePrint = true;
-			switch (Module1.gu)
+			switch (Module1.UiLanguage)
 			{
 				case Languages.EN:
 					listBox1.Items.Add("Device is " + label + ".");
@@ -677,7 +677,7 @@ namespace PCUSB
 			}
 
 			label = DeviceRecognizeNL();
-			switch (Module1.gu)
+			switch (Module1.UiLanguage)
 			{
 				case Languages.EN:
 					lblDevice.Text = " Device is " + label;
@@ -708,7 +708,7 @@ namespace PCUSB
 			this.panelDevice.Visible = true;
 			this.pbSen4.Visible = true;
 
-			sp1 = SetPointVersion();
+			singleSetPoint = SetPointVersion();
 			// Starts a query thread only if none is running, after a 1000 ms pause on the UI
 			// thread.
 			if ((QueryThread == null) || ((QueryThread != null) && (!QueryThread.IsAlive)))

@@ -1100,12 +1100,12 @@ namespace PCUSB
 			else if (indX != 0)
 			{
 				// SW_times selects between two device formats that use different display routines,
-				// and sp1 picks the variant within each.
+				// and singleSetPoint picks the variant within each.
 				if (SW_times)
 				{
 					ShowEx();
 
-					if (sp1)
+					if (singleSetPoint)
 					{
 						ShowStandByEX_SP1(indX, false);
 					}
@@ -1117,7 +1117,7 @@ namespace PCUSB
 				else
 				{
 					ShowEx_03();
-					if (sp1)
+					if (singleSetPoint)
 					{
 						ShowStandByEX_SP1_03(indX, false);
 					}
@@ -1152,7 +1152,7 @@ namespace PCUSB
 					{
 						ShowEx();
 
-						if (sp1)
+						if (singleSetPoint)
 						{
 							ShowStandByEX_SP1(indX, false);
 						}
@@ -1165,7 +1165,7 @@ namespace PCUSB
 					{
 						ShowEx_03();
 
-						if (sp1)
+						if (singleSetPoint)
 						{
 							ShowStandByEX_SP1_03(indX, false);
 						}

@@ -23,9 +23,9 @@ namespace PCUSB
 		private string MyDeviceAttachedType = "";
 		private DEVICETYPE MyDeviceType;
 		private DEVICESERIES MyDeviceSeries;
-		private bool sp1;
-		private int n1, n2, n3;
-		private int lnm, hwnm, fwnm;
+		private bool singleSetPoint;
+		private int statusHigh, statusLow, statusByte;
+		private int languageIndex, hardwareRevision, firmwareRelease;
 		private bool deviceAttached;
 
 		// Worker threads and their results: 0 running, 1 ok, 2..7 failure or erase steps, 255 reported.
@@ -82,7 +82,7 @@ namespace PCUSB
 		}
 
 		/// <summary>Releases the region buffers and the components.</summary>
-		private void lz()
+		private void ReleaseBuffers()
 		{
 			for (byte i = 0; i < 6; i++)
 			{

@@ -570,7 +570,7 @@ namespace PCUSB
 
             string mText, mTitle;
             // Polish and any unlisted language fall back to the English text.
-            switch(Module1.gu)
+            switch(Module1.UiLanguage)
             {
                 case Languages.English:
                     mText = "Do you want to close the application?   ";

@@ -110,7 +110,7 @@ namespace PCUSB
 			FlagRange = false;
 			NewLR();
 			int[] times = GridTimes(dgvPR);
-			ShowStandBy(dgvSB_PR, times, !SW_times, sp1);
+			ShowStandBy(dgvSB_PR, times, !SW_times, singleSetPoint);
 			if (cmbPreset.SelectedIndex < 0)
 			{
 				return;
@@ -133,7 +133,7 @@ namespace PCUSB
 			lrGrid = dgvST;
 			FlagRange = false;
 			NewLR();
-			ShowStandBy(dgvSB_ST, GridTimes(dgvST), !SW_times, sp1);
+			ShowStandBy(dgvSB_ST, GridTimes(dgvST), !SW_times, singleSetPoint);
 		}
 
 		/// <summary>"HH:MM", or "--:--" for hour 24 and above, the mark of an unused time.</summary>
@@ -337,11 +337,11 @@ namespace PCUSB
 		{
 			if (SW_times)
 			{
-				if (sp1) { ShowStandByEX_SP1(indX, fromGrid); } else { ShowStandByEX(indX, fromGrid); }
+				if (singleSetPoint) { ShowStandByEX_SP1(indX, fromGrid); } else { ShowStandByEX(indX, fromGrid); }
 			}
 			else
 			{
-				if (sp1) { ShowStandByEX_SP1_03(indX, fromGrid); } else { ShowStandByEX_03(indX, fromGrid); }
+				if (singleSetPoint) { ShowStandByEX_SP1_03(indX, fromGrid); } else { ShowStandByEX_03(indX, fromGrid); }
 			}
 		}
 
@@ -353,7 +353,7 @@ namespace PCUSB
 				return;
 			}
 			ShowTimes(dgvPR, ST_times[cmbPreset.SelectedIndex == 0 ? 0 : 5]);
-			ShowStandBy(dgvSB_PR, GridTimes(dgvPR), !SW_times, sp1);
+			ShowStandBy(dgvSB_PR, GridTimes(dgvPR), !SW_times, singleSetPoint);
 		}
 
 		/// <summary>As dgvST_Leave; leaving also puts the last edit in order and hands it to the days.</summary>
@@ -382,7 +382,7 @@ namespace PCUSB
 		/// <summary>Each finished cell shows its effect on the stand-by at once.</summary>
 		private void dgvPR_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			ShowStandBy(dgvSB_PR, GridTimes(dgvPR), !SW_times, sp1);
+			ShowStandBy(dgvSB_PR, GridTimes(dgvPR), !SW_times, singleSetPoint);
 		}
 
 		/// <summary>Stores the shown day's times, put in order, for the day chosen in cmbDOW.</summary>
@@ -404,7 +404,7 @@ namespace PCUSB
 				return;
 			}
 			ShowTimes(dgvST, ST_times[cmbDOW.SelectedIndex]);
-			ShowStandBy(dgvSB_ST, ST_times[cmbDOW.SelectedIndex], !SW_times, sp1);
+			ShowStandBy(dgvSB_ST, ST_times[cmbDOW.SelectedIndex], !SW_times, singleSetPoint);
 		}
 
 		/// <summary>As dgvPR_CellEnter: leaving a start cell for any cell but its own end puts the day in order.</summary>
@@ -419,7 +419,7 @@ namespace PCUSB
 
 		private void dgvST_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			ShowStandBy(dgvSB_ST, GridTimes(dgvST), !SW_times, sp1);
+			ShowStandBy(dgvSB_ST, GridTimes(dgvST), !SW_times, singleSetPoint);
 		}
 
 		/// <summary>Opens the calendar to choose an exception date, as Enter in cmbEX does.</summary>

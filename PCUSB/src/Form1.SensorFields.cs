@@ -76,7 +76,7 @@ namespace PCUSB
 
                 // Every language shows the same box with the same colour, icon and arguments. Only
                 // the text and the title change, and an unmatched language falls back to English.
-                switch (Module1.gu)
+                switch (Module1.UiLanguage)
                 {
                     case Languages.Srpski:
                         jezik = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
@@ -748,14 +748,14 @@ namespace PCUSB
         }
 
         /// <summary>
-        /// The DPDS mode combo is used as the next stop only when both hwnm and fwnm are at least
-        /// 4. Otherwise focus goes to the proportional range field. The two conditions are exact
-        /// opposites, so exactly one branch runs on Enter.
+        /// The DPDS mode combo is used as the next stop only when both hardwareRevision and
+        /// firmwareRelease are at least 4. Otherwise focus goes to the proportional range field. The
+        /// two conditions are exact opposites, so exactly one branch runs on Enter.
         /// </summary>
         private void nudMaxRange_DPDS_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 && hwnm >= 4 && fwnm >= 4) { cmbMode_DPDS.Focus(); }
-            if (e.KeyChar == 13 && (hwnm < 4 || fwnm < 4)) { numPropRange_DPDS.Focus(); }
+            if (e.KeyChar == 13 && hardwareRevision >= 4 && firmwareRelease >= 4) { cmbMode_DPDS.Focus(); }
+            if (e.KeyChar == 13 && (hardwareRevision < 4 || firmwareRelease < 4)) { numPropRange_DPDS.Focus(); }
         }
 
         private void nudMaxRange_DPDS_Leave(object sender, EventArgs e)

@@ -434,8 +434,8 @@ namespace PCUSB
 		}
 
 		/// <summary>
-		/// lz runs only on an explicit dispose. The finally block makes base.Dispose(true) run even
-		/// if lz throws.
+		/// ReleaseBuffers runs only on an explicit dispose. The finally block makes
+		/// base.Dispose(true) run even if ReleaseBuffers throws.
 		/// </summary>
 		protected override void Dispose(bool e)
 		{
@@ -443,7 +443,7 @@ namespace PCUSB
 			{
 				try
 				{
-					this.lz();
+					this.ReleaseBuffers();
 				}
 				finally
 				{

@@ -122,7 +122,7 @@ namespace PCUSB
 									}
 									while (k < 6);
 									enablePrint = true;
-									switch (Module1.gu)
+									switch (Module1.UiLanguage)
 									{
 									case Languages.English:
 										listBox1.Items.Add("Application unable to allocate enough memory for the specified regions.");
@@ -201,7 +201,7 @@ namespace PCUSB
 							// only breaks and clears inTimer afterwards.
 							bootloaderState = byte.MaxValue;
 							QueryThreadResults = byte.MaxValue;
-							Module1.eu = 55;
+							Module1.ReadAfterQuery = 55;
 							btn_ReadPrm_Click(this, EventArgs.Empty);
 							break;
 						}
@@ -211,7 +211,7 @@ namespace PCUSB
 					case 2:
 						{
 							enablePrint = true;
-							Languages language = Module1.gu;
+							Languages language = Module1.UiLanguage;
 							if (language == Languages.English)
 							{
 								listBox1.Items.Add("Application unable to communicate to the device.");
@@ -263,7 +263,7 @@ namespace PCUSB
 						{
 							if (first_memoryRegion == 0)
 							{
-								switch (Module1.gu)
+								switch (Module1.UiLanguage)
 								{
 								case Languages.English:
 									listBox1.Items.Add("Erasing Done.");
@@ -311,7 +311,7 @@ namespace PCUSB
 							// this same tick, after the erase message has used up the flag.
 							enablePrint = true;
 						}
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 
@@ -400,7 +400,7 @@ namespace PCUSB
 					// combined result.
 					case 1:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Programming Done.");
@@ -449,7 +449,7 @@ namespace PCUSB
 						bootloaderState = 3;
 						VerifyThreadResults = 0;
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Verify Running.");
@@ -505,7 +505,7 @@ namespace PCUSB
 					case 2:
 					case 3:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Program/Verify process error.");
@@ -554,7 +554,7 @@ namespace PCUSB
 					// Printed once. The erase gives no progress until it ends, so the message
 					// warns about the pause.
 					case 5:
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 
@@ -677,7 +677,7 @@ namespace PCUSB
 					case 2:
 					case 5:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Error while erasing device.");
@@ -741,7 +741,7 @@ namespace PCUSB
 						break;
 					case 7:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Erasing Done.");
@@ -799,7 +799,7 @@ namespace PCUSB
 					switch (VerifyThreadResults)
 					{
 					case 0:
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 
@@ -891,7 +891,7 @@ namespace PCUSB
 						{
 							ProgramThreadResults = byte.MaxValue;
 							enablePrint = true;
-							switch (Module1.gu)
+							switch (Module1.UiLanguage)
 							{
 							case Languages.English:
 								listBox1.Items.Add("Erasing/Programming/Verifying Completed Successfully.");
@@ -938,7 +938,7 @@ namespace PCUSB
 						else
 						{
 							enablePrint = true;
-							switch (Module1.gu)
+							switch (Module1.UiLanguage)
 							{
 							case Languages.English:
 								listBox1.Items.Add("Verifying Completed Successfully.");
@@ -994,7 +994,7 @@ namespace PCUSB
 						{
 							ProgramThreadResults = byte.MaxValue;
 							enablePrint = true;
-							switch (Module1.gu)
+							switch (Module1.UiLanguage)
 							{
 							case Languages.English:
 								listBox1.Items.Add("Programming/Verifying Failure.");
@@ -1041,7 +1041,7 @@ namespace PCUSB
 						else
 						{
 							enablePrint = true;
-							switch (Module1.gu)
+							switch (Module1.UiLanguage)
 							{
 							case Languages.English:
 								listBox1.Items.Add("Verifying Failure.");
@@ -1101,7 +1101,7 @@ namespace PCUSB
 					switch (ReadThreadResults)
 					{
 					case 0:
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 
@@ -1187,7 +1187,7 @@ namespace PCUSB
 						break;
 					case 1:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Read Completed.");
@@ -1246,7 +1246,7 @@ namespace PCUSB
 						bootloaderState = byte.MaxValue;
 						ReadThreadResults = byte.MaxValue;
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Unabled to complete read operation.");
@@ -1345,7 +1345,7 @@ namespace PCUSB
 					{
 					case 1:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Device Successfully Reset");
@@ -1393,7 +1393,7 @@ namespace PCUSB
 						break;
 					case 2:
 						enablePrint = true;
-						switch (Module1.gu)
+						switch (Module1.UiLanguage)
 						{
 						case Languages.English:
 							listBox1.Items.Add("Unable to reset the device");

@@ -64,13 +64,13 @@ namespace PCUSB
 	internal static class Module1
 	{
 		/// <summary>The user interface language.</summary>
-		public static Languages gu = Languages.EN;
+		public static Languages UiLanguage = Languages.EN;
 
 		/// <summary>55 while the read that follows a device query runs by itself.</summary>
-		public static int eu;
+		public static int ReadAfterQuery;
 
 		/// <summary>A read starts only while this is 1.</summary>
-		public static int hb;
+		public static int DeviceQueried;
 
 		public static unsafe void* malloc(uint size)
 		{

@@ -54,7 +54,7 @@ internal static class FormHarness
 		ui.Start();
 		ui.Join();
 		Environment.SetEnvironmentVariable(BootloaderDevice.Setting, null);
-		Module1.gu = Languages.EN;
+		Module1.UiLanguage = Languages.EN;
 		if (failure != null)
 		{
 			throw new Exception(failure.Message, failure);

@@ -17,7 +17,7 @@ public class LanguageTests
 		{
 			ComboBox combo = Get<ComboBox>(form, "cmb_Language");
 			combo.SelectedIndex = 3;
-			Assert.Equal(Languages.RU, Module1.gu);
+			Assert.Equal(Languages.RU, Module1.UiLanguage);
 			Assert.Equal("Язык:", Get<Label>(form, "lblLanguage").Text);
 			Assert.Equal("Установка", Get<GroupBox>(form, "grbInstall").Text);
 			Assert.Equal("Выход", Get<Control>(form, "btnExit").Text);
@@ -38,7 +38,7 @@ public class LanguageTests
 			Assert.Equal(new[] { "Закрыть программу|Действительно ли вы хотите \nзакрыть программу?   " }, Boxes);
 
 			combo.SelectedIndex = 0;
-			Assert.Equal(Languages.EN, Module1.gu);
+			Assert.Equal(Languages.EN, Module1.UiLanguage);
 			Assert.Equal("Language:", Get<Label>(form, "lblLanguage").Text);
 			Assert.Equal("Installation", Get<GroupBox>(form, "grbInstall").Text);
 			Assert.Equal("Exit", Get<Control>(form, "btnExit").Text);
