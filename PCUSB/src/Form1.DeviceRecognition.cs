@@ -158,14 +158,14 @@ namespace PCUSB
 
 		private string DeviceRecognition() 
 		{
-			const sbyte ZERO = -25;
-			const sbyte TENxZERO = -30;
-			const sbyte HUNDRED = 65;
-			const sbyte HUNDREDxTEN = 70;
-			const sbyte ONE = 5;
-			const sbyte TENxONE = 0;
-			const sbyte TEN = 35;
-			const sbyte TENxTEN = 40;
+			const sbyte WIDE_SP_MIN = -25;
+			const sbyte WIDE_OFF_LEVEL_MIN = -30;
+			const sbyte WIDE_SP_MAX = 65;
+			const sbyte WIDE_OFF_LEVEL_MAX = 70;
+			const sbyte NARROW_SP_MIN = 5;
+			const sbyte NARROW_OFF_LEVEL_MIN = 0;
+			const sbyte NARROW_SP_MAX = 35;
+			const sbyte NARROW_OFF_LEVEL_MAX = 40;
 			string label;
 			string byte1;
 
@@ -419,47 +419,31 @@ namespace PCUSB
 				// wide one never leaves Minimum above Maximum in between, because the new minimum
 				// is lower than the old one. Switching back from wide to narrow also keeps them in
 				// order, since the new minimum is below the old maximum.
-				decimal SPmin = ZERO;
-				this.numSP_TEDS.Minimum = (decimal)SPmin; 
-				decimal SPminTE = ZERO;
-				this.numSPTE_TCDS.Minimum = (decimal)SPminTE; 
+				this.numSP_TEDS.Minimum = WIDE_SP_MIN;
+				this.numSPTE_TCDS.Minimum = WIDE_SP_MIN;
 
-				decimal OFFLmin = TENxZERO;
-				this.numOffLevel_TEDS.Minimum = (decimal)OFFLmin;
-				decimal OFFLminTE = TENxZERO;
-				this.numOffLevel_TCDS.Minimum = (decimal)OFFLminTE;
+				this.numOffLevel_TEDS.Minimum = WIDE_OFF_LEVEL_MIN;
+				this.numOffLevel_TCDS.Minimum = WIDE_OFF_LEVEL_MIN;
 
-				decimal SPmax = HUNDRED;
-				this.numSP_TEDS.Maximum = (decimal)SPmax; 
-				decimal SPmaxTE = HUNDRED;
-				this.numSPTE_TCDS.Maximum = (decimal)SPmaxTE; 
+				this.numSP_TEDS.Maximum = WIDE_SP_MAX;
+				this.numSPTE_TCDS.Maximum = WIDE_SP_MAX;
 
-				decimal OFFLmax = HUNDREDxTEN;
-				this.numOffLevel_TEDS.Maximum = (decimal)OFFLmax; 
-				decimal OFFLmaxTE = HUNDREDxTEN;
-				this.numOffLevel_TCDS.Maximum = (decimal)OFFLmaxTE;
+				this.numOffLevel_TEDS.Maximum = WIDE_OFF_LEVEL_MAX;
+				this.numOffLevel_TCDS.Maximum = WIDE_OFF_LEVEL_MAX;
 			}
 			else
 			{
-				decimal SPmin = ONE;
-				this.numSP_TEDS.Minimum = (decimal)SPmin;
-				decimal SPminTE = ONE;
-				this.numSPTE_TCDS.Minimum = (decimal)SPminTE;
+				this.numSP_TEDS.Minimum = NARROW_SP_MIN;
+				this.numSPTE_TCDS.Minimum = NARROW_SP_MIN;
 
-				decimal OFFLmin = TENxONE;
-				this.numOffLevel_TEDS.Minimum = (decimal)OFFLmin;
-				decimal OFFLminTE = TENxONE;
-				this.numOffLevel_TCDS.Minimum = (decimal)OFFLminTE;
+				this.numOffLevel_TEDS.Minimum = NARROW_OFF_LEVEL_MIN;
+				this.numOffLevel_TCDS.Minimum = NARROW_OFF_LEVEL_MIN;
 
-				decimal SPmax = TEN;
-				this.numSP_TEDS.Maximum = (decimal)SPmax;
-				decimal SPmaxTE = TEN;
-				this.numSPTE_TCDS.Maximum = (decimal)SPmaxTE;
+				this.numSP_TEDS.Maximum = NARROW_SP_MAX;
+				this.numSPTE_TCDS.Maximum = NARROW_SP_MAX;
 
-				decimal OFFLmax = TENxTEN;
-				this.numOffLevel_TEDS.Maximum = (decimal)OFFLmax;
-				decimal OFFLmaxTE = TENxTEN;
-				this.numOffLevel_TCDS.Maximum = (decimal)OFFLmaxTE;
+				this.numOffLevel_TEDS.Maximum = NARROW_OFF_LEVEL_MAX;
+				this.numOffLevel_TCDS.Maximum = NARROW_OFF_LEVEL_MAX;
 			}
 			return label;
 		}
