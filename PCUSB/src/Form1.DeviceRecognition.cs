@@ -372,36 +372,30 @@ namespace PCUSB
 			}
 
 			//get hw version
-			string low = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
-			string high = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
+			string highDigit = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
+			string lowDigit = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
 			// The last two characters of MyDeviceAttached are the two hex digits of the status
 			// byte.
-			sbyte tensComing = (sbyte)System.Convert.ToChar(low[0]);
-			sbyte unitsComing = (sbyte)System.Convert.ToChar(high[0]);
-			statusHigh = (int)StringToHex(low);
-			int ansx = (int)StringToHex(high);
-			statusLow = ansx;
+			statusHigh = (int)StringToHex(highDigit);
+			statusLow = (int)StringToHex(lowDigit);
 			// The two digits form one status byte, tens digit as the high nibble: "57" gives
 			// 5*16+7 = 87.
-			int ansy = ansx + (statusHigh * 16);
-			statusByte = ansy;
+			statusByte = statusLow + (statusHigh * 16);
 			// Bits 6-7 hold the language index, read back by GetLanguageVersion: 87/64 = 1.
-			languageIndex = (ansy / 64);  // shift right by 6
+			languageIndex = (statusByte / 64);  // shift right by 6
 			
 			// Bits 0-2 hold the hardware revision: 87%8 = 7.
-			int ans = ansy % 8; //get hw
-			hardwareRevision = ans;
+			hardwareRevision = statusByte % 8; //get hw
 			// Bits 3-5 hold the firmware release: (87>>3)&7 = 2.
-			int ans2 = ((ansy >> 3) & 0x07);
-			firmwareRelease = ans2; //get fw
+			firmwareRelease = ((statusByte >> 3) & 0x07); //get fw
 
 			// SW_times depends on both the decoded revisions and the series, so DeviceRecognition
 			// must set MyDeviceSeries before this point.
-			if ((ans >= 4) && (MyDeviceSeries == DEVICESERIES.SERIES1))
+			if ((hardwareRevision >= 4) && (MyDeviceSeries == DEVICESERIES.SERIES1))
 			{
 				SW_times = true;
 			}
-			else if ((ans >= 3) && (ans2 >= 6) && (MyDeviceSeries == DEVICESERIES.SERIAL))
+			else if ((hardwareRevision >= 3) && (firmwareRelease >= 6) && (MyDeviceSeries == DEVICESERIES.SERIAL))
 			{
 				SW_times = true;
 			}
@@ -450,8 +444,6 @@ namespace PCUSB
 
 		private string DeviceRecognizeNL()
 		{
-			sbyte tensComing;
-			sbyte unitsComing; 
 			string label;
 			string byte1;
 			string byte2;
@@ -461,17 +453,13 @@ namespace PCUSB
 			// MyDeviceAttachedType, which DeviceRecognition must have set first.
 			byte1 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 2, 1);
 			byte2 = MyDeviceAttached.Substring(MyDeviceAttached.Length - 1, 1);
-			tensComing = (sbyte)System.Convert.ToChar(byte1[0]);
-			unitsComing = (sbyte)System.Convert.ToChar(byte2[0]);
 			statusHigh = (int)StringToHex(byte1);
-			int ansx = (int)StringToHex(byte2);
-			statusLow = ansx;
-			int ansy = ansx + (statusHigh * 16);
-			statusByte = ansy;
-			languageIndex = (ansy / 64);  // shift right by 6
+			statusLow = (int)StringToHex(byte2);
+			statusByte = statusLow + (statusHigh * 16);
+			languageIndex = (statusByte / 64);  // shift right by 6
 			
-			hardwareRevision = ansy % 8; //get hw
-			firmwareRelease = ((ansy >> 3) & 0x07); //get fw
+			hardwareRevision = statusByte % 8; //get hw
+			firmwareRelease = ((statusByte >> 3) & 0x07); //get fw
 
 			label = MyDeviceAttachedType;
 			if (label.Equals("Unknown")) 
@@ -493,20 +481,19 @@ namespace PCUSB
 			// The language is taken only from languageIndex, so this gives a current answer only
 			// after one of the recognition methods has run. languageIndex values 0..3 cover both
 			// bits; any other value stays "Unknown".
-			int ans = languageIndex;
-			if(ans == 0x0) //00
+			if(languageIndex == 0x0) //00
 			{
 				label = "EN";
 			}
-			if(ans == 0x1) //01
+			if(languageIndex == 0x1) //01
 			{
 				label = "RU";
 			}
-			if(ans == 0x2) //10
+			if(languageIndex == 0x2) //10
 			{
 				label = "ES";
 			}
-			if(ans == 0x3) //11
+			if(languageIndex == 0x3) //11
 			{
 				label = "DA";
 			}
