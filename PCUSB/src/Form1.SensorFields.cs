@@ -24,7 +24,7 @@ namespace PCUSB
             // programming thread is already running.
             bootloaderState = 1;
             ProgramThreadResults = 0;
-            string jezik;
+            string answer;
             int j, i, j2, j1, j_temp;
 
             // This guard allows only one programming thread at a time. If one is still alive, the
@@ -79,34 +79,34 @@ namespace PCUSB
                 switch (Module1.UiLanguage)
                 {
                     case Languages.Srpski:
-                        jezik = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     case Languages.Francais:
-                        jezik = MBB.MyMessageBox.ShowBox("Programmation commencée.\nS'il vous plaît, ne déconnectez pas le câble USB!", "Attention!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programmation commencée.\nS'il vous plaît, ne déconnectez pas le câble USB!", "Attention!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     case Languages.Deutsch:
-                        jezik = MBB.MyMessageBox.ShowBox("Programmierung gestartet. \nBitte, trennen Sie nicht USB-Kabel!", "Warnung!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programmierung gestartet. \nBitte, trennen Sie nicht USB-Kabel!", "Warnung!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     case Languages.Nederlands:
-                        jezik = MBB.MyMessageBox.ShowBox("Programmering gestart. Maak USB-kabel niet los, a.u.b.!", "Waarschuwing!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programmering gestart. Maak USB-kabel niet los, a.u.b.!", "Waarschuwing!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     case Languages.Lithuanian:
-                        jezik = MBB.MyMessageBox.ShowBox("Programavimas pradėtas. \nNeatjunkite USB kabelio kol vyksta programavimas!", "Įspėjimas!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programavimas pradėtas. \nNeatjunkite USB kabelio kol vyksta programavimas!", "Įspėjimas!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     case Languages.English:
-                        jezik = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     case Languages.Russian:
-                        jezik = MBB.MyMessageBox.ShowBox("Программирование начато.\nПожалуйста, не отсоединяйте USB кабель во время работы!", "Предупреждение!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Программирование начато.\nПожалуйста, не отсоединяйте USB кабель во время работы!", "Предупреждение!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                     default:
-                        jezik = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
+                        answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5);
                         break;
                 }
 
                 // ShowBox returns the string "1" only when the user confirms. Any other result
                 // cancels the run and re-enables the buttons, and no thread is started.
-                if (jezik.Equals("1"))
+                if (answer.Equals("1"))
                 {
                     ProgramThread = new Thread(new ThreadStart(ProgramThreadStart));
                     ProgramThread.Start();
