@@ -213,50 +213,42 @@ namespace PCUSB
 				{
 				case Languages.EN:
 				{
-					Color color = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Reading Device.\nPlease, do not unplug USB cable during operation!", "Warning!", color, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Reading Device.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.FR:
 				{
-					Color color2 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Charger les paramètres.\nS'il vous plaît, ne déconnectez pas le câble USB!", "Attention!", color2, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Charger les paramètres.\nS'il vous plaît, ne déconnectez pas le câble USB!", "Attention!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.GE:
 				{
-					Color color3 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Gebührenparameter. \nBitte, während des Betriebs den USB-Stecker nicht herausziehen!", "Warnung!", color3, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Gebührenparameter. \nBitte, während des Betriebs den USB-Stecker nicht herausziehen!", "Warnung!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.NL:
 				{
-					Color color4 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Laad parameters.\nApparaat niet loskoppelen!", "Waarschuwing!", color4, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Laad parameters.\nApparaat niet loskoppelen!", "Waarschuwing!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.LT:
 				{
-					Color color5 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Vyksta duomenų skaitymas. \nNeatjunkite USB kabelio!", "Įspėjimas!", color5, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Vyksta duomenų skaitymas. \nNeatjunkite USB kabelio!", "Įspėjimas!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.SP:
 				{
-					Color color6 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Reading Device.\nPlease, do not unplug USB cable during operation!", "Warning!", color6, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Reading Device.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.RU:
 				{
-					Color color7 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Загрузка параметров.\nПожалуйста, не отсоединяйте USB кабель во время работы!", "Предупреждение!", color7, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Загрузка параметров.\nПожалуйста, не отсоединяйте USB кабель во время работы!", "Предупреждение!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				default:
 				{
-					Color color8 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Reading Device.\nPlease, do not unplug USB cable during operation!", "Warning!", color8, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Reading Device.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				}
@@ -270,10 +262,8 @@ namespace PCUSB
 						enablePrint = true;
 						if (Module1.DeviceQueried == 1)
 						{
-							ThreadStart start = ReadThreadStart;
-							Thread thread = new Thread(start);
-							ReadThread = thread;
-							thread.Start();
+							ReadThread = new Thread(ReadThreadStart);
+							ReadThread.Start();
 						}
 					}
 				}
@@ -284,8 +274,7 @@ namespace PCUSB
 					if (Module1.ReadAfterQuery == 55)
 					{
 						bootloaderState = byte.MaxValue;
-						Color color9 = Color.FromArgb(98, 137, 175);
-						MBB.MyMessageBox.ShowBox("Loading default values!", "Warning!", color9, pictureBoxTitle.BackgroundImage, false, 5u);
+						MBB.MyMessageBox.ShowBox("Loading default values!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false, 5u);
 						LoadDV();
 						enablePrint = true;
 						listBox1.Items.Add("Loading default values.");
@@ -336,59 +325,49 @@ namespace PCUSB
 				{
 				case Languages.EN:
 				{
-					Color color = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", color, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.FR:
 				{
-					Color color2 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programmation commencée.\nS'il vous plaît, ne déconnectez pas le câble USB!", "Attention!", color2, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programmation commencée.\nS'il vous plaît, ne déconnectez pas le câble USB!", "Attention!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.GE:
 				{
-					Color color3 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programmierung gestartet. \nBitte, während des Betriebs den USB-Stecker nicht herausziehen!", "Warnung!", color3, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programmierung gestartet. \nBitte, während des Betriebs den USB-Stecker nicht herausziehen!", "Warnung!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.NL:
 				{
-					Color color4 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programmering gestart. Maak USB-kabel niet los, a.u.b.!", "Waarschuwing!", color4, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programmering gestart. Maak USB-kabel niet los, a.u.b.!", "Waarschuwing!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.LT:
 				{
-					Color color5 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programavimas pradėtas. \nNeatjunkite USB kabelio kol vyksta programavimas!", "Įspėjimas!", color5, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programavimas pradėtas. \nNeatjunkite USB kabelio kol vyksta programavimas!", "Įspėjimas!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.SP:
 				{
-					Color color6 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", color6, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				case Languages.RU:
 				{
-					Color color7 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Сохронение параметров.\nПожалуйста, не отсоединяйте USB кабель во время работы!", "Предупреждение!", color7, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Сохронение параметров.\nПожалуйста, не отсоединяйте USB кабель во время работы!", "Предупреждение!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				default:
 				{
-					Color color8 = Color.FromArgb(98, 137, 175);
-					answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", color8, pictureBoxTitle.BackgroundImage, true, 5u);
+					answer = MBB.MyMessageBox.ShowBox("Programming Started.\nPlease, do not unplug USB cable during operation!", "Warning!", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, true, 5u);
 					break;
 				}
 				}
 				if (answer.Equals("1"))
 				{
-					ThreadStart start = ProgramThreadStart;
-					Thread thread = new Thread(start);
-					ProgramThread = thread;
-					thread.Start();
+					ProgramThread = new Thread(ProgramThreadStart);
+					ProgramThread.Start();
 				}
 				else
 				{
@@ -452,24 +431,21 @@ namespace PCUSB
 				case 1:
 				{
 					Module1.UiLanguage = Languages.EN;
-					Color color3 = Color.FromArgb(98, 137, 175);
-					MBE.MyMessageBox.ShowBox(text, "", color3, pictureBoxTitle.BackgroundImage, false);
+					MBE.MyMessageBox.ShowBox(text, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
 					break;
 				}
 				case 2:
 				{
 					Module1.UiLanguage = Languages.EN;
-					Color color2 = Color.FromArgb(98, 137, 175);
-					MBE.MyMessageBox.ShowBox(text, "", color2, pictureBoxTitle.BackgroundImage, false);
+					MBE.MyMessageBox.ShowBox(text, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
 					break;
 				}
 				case 3:
 				{
 					Module1.UiLanguage = Languages.EN;
-					Color color = Color.FromArgb(98, 137, 175);
-					MBE.MyMessageBox.ShowBox(text, "", color, pictureBoxTitle.BackgroundImage, false);
+					MBE.MyMessageBox.ShowBox(text, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
 					break;
 				}
@@ -485,24 +461,21 @@ namespace PCUSB
 				case 1:
 				{
 					Module1.UiLanguage = Languages.EN;
-					Color color4 = Color.FromArgb(98, 137, 175);
-					MBE.MyMessageBox.ShowBox(text, "", color4, pictureBoxTitle.BackgroundImage, false);
+					MBE.MyMessageBox.ShowBox(text, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
 					break;
 				}
 				case 2:
 				{
 					Module1.UiLanguage = Languages.EN;
-					Color color2 = Color.FromArgb(98, 137, 175);
-					MBE.MyMessageBox.ShowBox(text, "", color2, pictureBoxTitle.BackgroundImage, false);
+					MBE.MyMessageBox.ShowBox(text, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
 					break;
 				}
 				case 3:
 				{
 					Module1.UiLanguage = Languages.EN;
-					Color color = Color.FromArgb(98, 137, 175);
-					MBE.MyMessageBox.ShowBox(text, "", color, pictureBoxTitle.BackgroundImage, false);
+					MBE.MyMessageBox.ShowBox(text, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 					cmb_Language.Text = cmb_Language.Items[0].ToString();
 					break;
 				}

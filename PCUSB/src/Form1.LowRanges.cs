@@ -78,8 +78,7 @@ namespace PCUSB
 								// end is lost.
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								k = b1; a2 = k;
@@ -106,8 +105,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								k = b1; a4 = k;
@@ -127,8 +125,7 @@ namespace PCUSB
 						{
 							if (FlagRange == false)
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 							FlagRange = true;
 							a6 = k;
@@ -162,8 +159,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								p = b3; a2 = p;
@@ -188,8 +184,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								p = b3; a4 = p;
@@ -207,8 +202,7 @@ namespace PCUSB
 						{
 							if (FlagRange == false)
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 							FlagRange = true;
 							a6 = p;
@@ -241,8 +235,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								a = b5; a2 = a;
@@ -267,8 +260,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								a = b5; a4 = a;
@@ -286,8 +278,7 @@ namespace PCUSB
 						{
 							if (FlagRange == false)
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 							FlagRange = true;
 							a6 = a;
@@ -324,8 +315,7 @@ namespace PCUSB
 								{
 									// Unlike pass one, this warning is not gated by FlagRange, so
 									// it can repeat during one call.
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -348,8 +338,7 @@ namespace PCUSB
 								if (a5 >= 1440) { a5 = p; a6 = a; }
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -365,8 +354,7 @@ namespace PCUSB
 					{
 						if (t < b1)
 						{
-							Color thisColor = Color.FromArgb(98, 137, 175);
-							MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+							MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 						}
 						else
 						{
@@ -389,8 +377,7 @@ namespace PCUSB
 							else if (a5 >= 1440) { a5 = p; a6 = a; }
 							else
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 						}
 						else
@@ -412,8 +399,7 @@ namespace PCUSB
 								if (a5 >= 1440) { a5 = p; a6 = n; }
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -427,8 +413,7 @@ namespace PCUSB
 					{
 						if (n < b3)
 						{
-							Color thisColor = Color.FromArgb(98, 137, 175);
-							MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+							MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 						}
 						else
 						{
@@ -452,8 +437,7 @@ namespace PCUSB
 							else if (a5 >= 1440) { a5 = p; a6 = a; }
 							else
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 						}
 						else
@@ -475,8 +459,7 @@ namespace PCUSB
 								if (a5 >= 1440) { a5 = p; a6 = a; }
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 
 							}
@@ -491,8 +474,7 @@ namespace PCUSB
 					{
 						if (g < b5)
 						{
-							Color thisColor = Color.FromArgb(98, 137, 175);
-							MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+							MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 						}
 						else
 						{
@@ -554,8 +536,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								g = b1; a2 = g - 1;
@@ -581,8 +562,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								g = b1; a4 = g - 1;
@@ -600,8 +580,7 @@ namespace PCUSB
 						{
 							if (FlagRange == false)
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 							FlagRange = true;
 							a6 = g - 1;
@@ -633,8 +612,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								g = b3; a2 = g - 1;
@@ -659,8 +637,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								g = b3; a4 = g - 1;
@@ -678,8 +655,7 @@ namespace PCUSB
 						{
 							if (FlagRange == false)
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 							FlagRange = true;
 							a6 = g - 1;
@@ -711,8 +687,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								a = b5; a2 = a - 1;
@@ -737,8 +712,7 @@ namespace PCUSB
 							{
 								if (FlagRange == false)
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 								FlagRange = true;
 								a = b5; a4 = a - 1;
@@ -756,8 +730,7 @@ namespace PCUSB
 						{
 							if (FlagRange == false)
 							{
-								Color thisColor = Color.FromArgb(98, 137, 175);
-								MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+								MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 							}
 							FlagRange = true;
 							a6 = a - 1;
@@ -793,8 +766,7 @@ namespace PCUSB
 								}
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -819,8 +791,7 @@ namespace PCUSB
 								}
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -834,8 +805,7 @@ namespace PCUSB
 					{
 						if (m < b1)
 						{
-							Color thisColor = Color.FromArgb(98, 137, 175);
-							MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+							MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 						}
 						else
 						{
@@ -865,8 +835,7 @@ namespace PCUSB
 								}
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -891,8 +860,7 @@ namespace PCUSB
 								}
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -906,8 +874,7 @@ namespace PCUSB
 					{
 						if (p < b3)
 						{
-							Color thisColor = Color.FromArgb(98, 137, 175);
-							MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+							MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 						}
 						else
 						{
@@ -937,8 +904,7 @@ namespace PCUSB
 								}
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -963,8 +929,7 @@ namespace PCUSB
 								}
 								else
 								{
-									Color thisColor = Color.FromArgb(98, 137, 175);
-									MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+									MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 								}
 							}
 							else
@@ -978,8 +943,7 @@ namespace PCUSB
 					{
 						if (p < b5)
 						{
-							Color thisColor = Color.FromArgb(98, 137, 175);
-							MBE.MyMessageBox.ShowBox(sIntervals, "", thisColor, pictureBoxTitle.BackgroundImage, false);
+							MBE.MyMessageBox.ShowBox(sIntervals, "", Color.FromArgb(98, 137, 175), pictureBoxTitle.BackgroundImage, false);
 						}
 						else
 						{
