@@ -49,12 +49,12 @@ namespace PCUSB
 			if ((ProgramThread == null) || ((ProgramThread != null) && (!ProgramThread.IsAlive)))
 			{		
 				first_memoryRegion = 0;
-				// By default every detected region is programmed. If any region has IsValid == 1,
+				// By default every detected region is programmed. If any region has Type == 1,
 				// only the last such region is kept, as the half-open range [i, i+1).
 				last_memoryRegion = memoryRegionsDetected;
 				for(int i = 0; i < memoryRegionsDetected; i++)
 				{
-					if(((MEMORY_REGION*)memoryRegions)[i].IsValid == 1) //This is a bootloaded firmware image?
+					if(((MEMORY_REGION*)memoryRegions)[i].Type == 1) //This is a bootloaded firmware image?
 					{
 						first_memoryRegion = (byte)i;
 						last_memoryRegion = (byte)(i + 1);

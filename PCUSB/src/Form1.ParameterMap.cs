@@ -378,7 +378,7 @@ namespace PCUSB
 			for (byte r = 0; r < memoryRegionsDetected && r < 6; r++)
 			{
 				MEMORY_REGION* region = (MEMORY_REGION*)(memoryRegions + r * 9);
-				if (region->IsValid == 4 && getMemoryRegion(r) != null)
+				if (region->Type == 4 && getMemoryRegion(r) != null)
 				{
 					buffer = getMemoryRegion(r);
 					byteAddress = (uint)region->Address * bytesPerAddress;

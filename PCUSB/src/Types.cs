@@ -56,7 +56,7 @@ namespace PCUSB
 	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	public struct MEMORY_REGION
 	{
-		public byte IsValid;
+		public byte Type;
 		public int Address;
 		public int Size;
 	}
