@@ -967,23 +967,18 @@ namespace PCUSB
 		/// </summary>
 		void dgvST_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			Cio_ST = e.ColumnIndex; Rio_ST = e.RowIndex; FlagNewST = FlagNewST + 1;
+			exitColumn_ST = e.ColumnIndex; exitRow_ST = e.RowIndex; FlagNewST = FlagNewST + 1;
 		}
 
 		void dgvPR_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			int a, g, m, n;
-			Cin_PR = e.ColumnIndex; Rin_PR = e.RowIndex;
-			g = Cio_PR;
-			a = Cin_PR;
-			m = Rio_PR;
-			n = Rin_PR;
+			enterColumn_PR = e.ColumnIndex; enterRow_PR = e.RowIndex;
 			// Columns come in start/end pairs, with the start in an odd column. Moving from a
 			// start cell to its own end cell in the same row does not trigger recalculation. Any
 			// other exit from a start cell does, once more than two leaves have been counted.
-			if (g % 2 != 0)
+			if (exitColumn_PR % 2 != 0)
 			{
-				if (!((a == g + 1) && (n == m)))
+				if (!((enterColumn_PR == exitColumn_PR + 1) && (enterRow_PR == exitRow_PR)))
 				{
 					if (FlagNewPR > 2)
 					{
@@ -999,18 +994,18 @@ namespace PCUSB
 				FlagUpdateRangePR = false;
 				// The position fields are cleared before recalculating, so that the focus changes
 				// caused by the update cannot match the pairing test again.
-				Rio_PR = 0; Rin_PR = 0; Cio_PR = 0; Cin_PR = 0;
+				exitRow_PR = 0; enterRow_PR = 0; exitColumn_PR = 0; enterColumn_PR = 0;
 				UpdateRangePR(); UpdateRangeST();
 			}
 		}
 
 		void dgvPR_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			Cio_PR = e.ColumnIndex; Rio_PR = e.RowIndex; FlagNewPR = FlagNewPR + 1;
+			exitColumn_PR = e.ColumnIndex; exitRow_PR = e.RowIndex; FlagNewPR = FlagNewPR + 1;
 		}
 		void dgvEX_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			Cio_EX = e.ColumnIndex; Rio_EX = e.RowIndex; FlagNewEX = FlagNewEX + 1;
+			exitColumn_EX = e.ColumnIndex; exitRow_EX = e.RowIndex; FlagNewEX = FlagNewEX + 1;
 		}
 
 		void Form1_Click(object sender, EventArgs e)

@@ -58,7 +58,8 @@ namespace PCUSB
 		private byte indX;
 		private bool bFlagNewEX, FlagRange, FlagUpdateRangePR, FlagLeaveST, FlagLeaveEX;
 		private int FlagNewEX, FlagNewPR, FlagNewST;
-		private int Cin_PR, Cio_EX, Cio_PR, Cio_ST, Rin_PR, Rio_EX, Rio_PR, Rio_ST;
+		private int enterColumn_PR, exitColumn_EX, exitColumn_PR, exitColumn_ST, enterRow_PR, exitRow_EX,
+			exitRow_PR, exitRow_ST;
 
 		private string helpfile;
 		private string sIntervals;

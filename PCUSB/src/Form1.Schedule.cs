@@ -410,9 +410,9 @@ namespace PCUSB
 		/// <summary>As dgvPR_CellEnter: leaving a start cell for any cell but its own end puts the day in order.</summary>
 		private void dgvST_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			if ((Cio_ST % 2 != 0) && !((e.ColumnIndex == Cio_ST + 1) && (e.RowIndex == Rio_ST)) && (FlagNewST > 2))
+			if ((exitColumn_ST % 2 != 0) && !((e.ColumnIndex == exitColumn_ST + 1) && (e.RowIndex == exitRow_ST)) && (FlagNewST > 2))
 			{
-				Rio_ST = 0; Cio_ST = 0;
+				exitRow_ST = 0; exitColumn_ST = 0;
 				UpdateRangeST();
 			}
 		}
@@ -479,9 +479,9 @@ namespace PCUSB
 		/// <summary>As dgvPR_CellEnter, for the shown exception.</summary>
 		private void dgvEX_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			if ((Cio_EX % 2 != 0) && !((e.ColumnIndex == Cio_EX + 1) && (e.RowIndex == Rio_EX)) && (FlagNewEX > 2))
+			if ((exitColumn_EX % 2 != 0) && !((e.ColumnIndex == exitColumn_EX + 1) && (e.RowIndex == exitRow_EX)) && (FlagNewEX > 2))
 			{
-				Rio_EX = 0; Cio_EX = 0;
+				exitRow_EX = 0; exitColumn_EX = 0;
 				lrGrid = dgvEX;
 				FlagRange = false;
 				NewLR();
