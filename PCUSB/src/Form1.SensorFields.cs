@@ -60,8 +60,8 @@ namespace PCUSB
                 {
                     // j_temp is the byte offset of record j1, and j2 is the exclusive end to use
                     // if this record is included.
-                    j_temp = (int)(j1 * 9);
-                    j2 = (int)(j1 + 1);
+                    j_temp = j1 * 9;
+                    j2 = j1 + 1;
                     if (memoryRegions[j_temp] == 7)
                     {
                         last_memoryRegion = (byte)j2;
