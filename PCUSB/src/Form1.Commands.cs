@@ -198,7 +198,7 @@ namespace PCUSB
 					int offset = 0;
 					do
 					{
-						if (*((byte*)memoryRegions + offset) == 4)
+						if (*(memoryRegions + offset) == 4)
 						{
 							first_memoryRegion = (byte)regionIndex;
 						}
@@ -305,7 +305,7 @@ namespace PCUSB
 					int offset = 0;
 					do
 					{
-						if (*((byte*)memoryRegions + offset) == 4)
+						if (*(memoryRegions + offset) == 4)
 						{
 							first_memoryRegion = (byte)regionIndex;
 						}

@@ -89,11 +89,8 @@ namespace PCUSB
 			{
 				// The wide limits are set first so that the later MaxDate and MinDate assignments
 				// to today never fall outside an existing limit.
-				System.DateTime maxDate = new System.DateTime(2099, 12, 31);
-				this.datePicker.MaxDate = maxDate;
-
-				System.DateTime minDate = new System.DateTime(2000, 1, 1);
-				this.datePicker.MinDate = minDate;
+				this.datePicker.MaxDate = new System.DateTime(2099, 12, 31);
+				this.datePicker.MinDate = new System.DateTime(2000, 1, 1);
 
 				// MaxDate is set before MinDate, so at no point is MinDate above MaxDate.
 				this.datePicker.MaxDate = DateTime.Today;

@@ -419,11 +419,8 @@ namespace PCUSB
        /// </summary>
        private void datePicker_Enter(object sender, EventArgs e)
        {
-           System.DateTime maxDate = new DateTime(2099, 12, 31);
-           datePicker.MaxDate = maxDate;
-
-           System.DateTime minDate = new DateTime(2000, 1, 1);
-           datePicker.MinDate = minDate;
+           datePicker.MaxDate = new DateTime(2099, 12, 31);
+           datePicker.MinDate = new DateTime(2000, 1, 1);
                 datePicker.MaxDate = System.DateTime.Today;
                 datePicker.MinDate = System.DateTime.Today;
 

@@ -13,8 +13,7 @@ namespace PCUSB
 			Form1.SW_times = false;
 			Form1.new_ucode = 0;
 			Form1.new_icode = 0;
-			DateTime date = new DateTime(2099, 1, 1);
-			Form1.oldDate = date;
+			Form1.oldDate = new DateTime(2099, 1, 1);
 			// sNDS starts empty, so the TextChanged handlers change no separator until it is set
 			// to "," or ".".
 			Form1.sNDS = "";

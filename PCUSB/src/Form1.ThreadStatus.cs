@@ -26,11 +26,10 @@ namespace PCUSB
 		/// </summary>
 		private unsafe void tmr_ThreadStatus_Tick(object sender, EventArgs e)
 		{
-			bool set = true;
 			// Any tick that arrives while inTimer is set is skipped entirely. Every exit must
 			// clear the flag. An exception before the end of the method leaves it set, and all
 			// later ticks then do nothing.
-			if (inTimer != set)
+			if (!inTimer)
 			{
 				inTimer = true;  // redundant lockout
 				// ProgressBar.Value throws ArgumentOutOfRangeException above its Maximum, so the
@@ -100,7 +99,7 @@ namespace PCUSB
 							// bytes.
 							for (byte j = 0; j < memoryRegionsDetected; j++)
 							{
-								byte* rptr = (byte*)Module1.malloc((uint)((*(int*)((byte*)memoryRegions + j * 9 + 5) + 1) * bytesPerAddress));
+								byte* rptr = (byte*)Module1.malloc((uint)((*(int*)(memoryRegions + j * 9 + 5) + 1) * bytesPerAddress));
 								this.pData = rptr;
 								setMemoryRegion(j, rptr);
 								// On any failed allocation every slot is freed, including those
@@ -179,7 +178,7 @@ namespace PCUSB
 							for (byte l = 0; l < memoryRegionsDetected; l++)
 							{
 								byte* pn = getMemoryRegion(l);
-								for (uint region_index = 0u; region_index < (uint)(*(int*)((byte*)memoryRegions + l * 9 + 5) * bytesPerAddress); region_index++)
+								for (uint region_index = 0u; region_index < (uint)(*(int*)(memoryRegions + l * 9 + 5) * bytesPerAddress); region_index++)
 								{
 									// With 2 bytes per address, every fourth byte (indices 3, 7,
 									// 11, ...) is written as 0 and the others as 0xFF. A count of
