@@ -54,8 +54,7 @@ namespace PCUSB
 		{
 			if (this.numSP_TCDS.Text == "")
 			{
-				decimal value = this.numSP_TCDS.Value;
-				this.numSP_TCDS.Text = value.ToString();
+				this.numSP_TCDS.Text = this.numSP_TCDS.Value.ToString();
 			}
 		}
 
@@ -71,15 +70,13 @@ namespace PCUSB
 
 		private void numHyst_TCDS_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
 		}
 
 		private void numHyst_TCDS_Leave(object sender, EventArgs e)
 		{
 			if (this.numHyst_TCDS.Text == "")
 			{
-				decimal value = this.numHyst_TCDS.Value;
-				this.numHyst_TCDS.Text = value.ToString();
+				this.numHyst_TCDS.Text = this.numHyst_TCDS.Value.ToString();
 			}
 		}
 
@@ -105,8 +102,7 @@ namespace PCUSB
 		{
 			if (this.numAlert.Text == "")
 			{
-				decimal value = this.numAlert.Value;
-				this.numAlert.Text = value.ToString();
+				this.numAlert.Text = this.numAlert.Value.ToString();
 			}
 		}
 
@@ -228,8 +224,7 @@ namespace PCUSB
 		{
 			if (this.numSPTE_TCDS.Text == "")
 			{
-				decimal value = this.numSPTE_TCDS.Value;
-				this.numSPTE_TCDS.Text = value.ToString();
+				this.numSPTE_TCDS.Text = this.numSPTE_TCDS.Value.ToString();
 			}
 		}
 
@@ -255,8 +250,7 @@ namespace PCUSB
 		{
 			if (this.numOffLevel_TCDS.Text == "")
 			{
-				decimal value = this.numOffLevel_TCDS.Value;
-				this.numOffLevel_TCDS.Text = value.ToString();
+				this.numOffLevel_TCDS.Text = this.numOffLevel_TCDS.Value.ToString();
 			}
 		}
 
@@ -282,8 +276,7 @@ namespace PCUSB
 		{
 			if (this.numMinSpeed_TCDS.Text == "")
 			{
-				decimal value = this.numMinSpeed_TCDS.Value;
-				this.numMinSpeed_TCDS.Text = value.ToString();
+				this.numMinSpeed_TCDS.Text = this.numMinSpeed_TCDS.Value.ToString();
 			}
 		}
 
@@ -309,8 +302,7 @@ namespace PCUSB
 		{
 			if (this.numMaxSpeed_TCDS.Text == "")
 			{
-				decimal value = this.numMaxSpeed_TCDS.Value;
-				this.numMaxSpeed_TCDS.Text = value.ToString();
+				this.numMaxSpeed_TCDS.Text = this.numMaxSpeed_TCDS.Value.ToString();
 			}
 		}
 
@@ -373,8 +365,7 @@ namespace PCUSB
 		{
 			if (this.nudTKDelay.Text == "")
 			{
-				decimal value = this.nudTKDelay.Value;
-				this.nudTKDelay.Text = value.ToString();
+				this.nudTKDelay.Text = this.nudTKDelay.Value.ToString();
 			}
 		}
 
@@ -400,8 +391,7 @@ namespace PCUSB
 		{
 			if (this.numPkoef_DPDS.Text == "")
 			{
-				decimal value = this.numPkoef_DPDS.Value;
-				this.numPkoef_DPDS.Text = value.ToString();
+				this.numPkoef_DPDS.Text = this.numPkoef_DPDS.Value.ToString();
 			}
 		}
 
@@ -427,8 +417,7 @@ namespace PCUSB
 		{
 			if (this.numSampleTime_DPDS.Text == "")
 			{
-				decimal value = this.numSampleTime_DPDS.Value;
-				this.numSampleTime_DPDS.Text = value.ToString();
+				this.numSampleTime_DPDS.Text = this.numSampleTime_DPDS.Value.ToString();
 			}
 		}
 
