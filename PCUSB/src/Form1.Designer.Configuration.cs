@@ -8,7 +8,7 @@ namespace PCUSB
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeComponentConfiguration()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.btn_OpenProgramFile.Cursor = System.Windows.Forms.Cursors.Hand;

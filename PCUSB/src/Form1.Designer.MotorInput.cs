@@ -14,7 +14,7 @@ namespace PCUSB
         /*************
          *     INITIALIZE
          *************/
-        private void InitializeComponentPart3( ) {
+        private void InitializeComponentMotorInput( ) {
             DataGridViewCellStyle sbPrCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle sbPrRowsCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle sbPrStartCellStyle = new DataGridViewCellStyle();

@@ -3,7 +3,7 @@ namespace PCUSB {
         /// <summary>
         /// Lays out the Exceptions, Switching Times and Presets groups, with 50 exception slots.
         /// </summary>
-        private void InitializeComponentPart2() {
+        private void InitializeComponentSchedule() {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();

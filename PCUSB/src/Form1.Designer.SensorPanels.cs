@@ -12,7 +12,7 @@ namespace PCUSB {
 		/// Range is set before Value, and ValueChanged is hooked only afterward, so setup never
 		/// triggers the handlers.
 		/// </summary>
-		private void InitializeComponentPart4() {
+		private void InitializeComponentSensorPanels() {
 			this.numMinSpeed_DPDS.MouseClick += new System.Windows.Forms.MouseEventHandler(this.numMinSpeed_DPDS_MouseClick);
 			this.numMinSpeed_DPDS.Leave += new System.EventHandler(this.numMinSpeed_DPDS_Leave);
 			this.numMinSpeed_DPDS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numMinSpeed_DPDS_KeyPress);

@@ -11,7 +11,7 @@ namespace PCUSB
     public partial class Form1 : System.Windows.Forms.Form
     {
 
-        private void InitializeComponentPart5()
+        private void InitializeComponentSetRanges()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.numOffLevel_TCDS.Location = new System.Drawing.Point(206, 124);

@@ -950,11 +950,11 @@ namespace PCUSB
 			// 
 			this.cmbModeCool_TEDS.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(172)))), ((int)(((byte)(195)))), ((int)(((byte)(230)))));
 			this.cmbModeCool_TEDS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.InitializeComponentPart2();
-			this.InitializeComponentPart3();
-			this.InitializeComponentPart4();
-			this.InitializeComponentPart5();
-			this.InitializeComponentPart6();
+			this.InitializeComponentSchedule();
+			this.InitializeComponentMotorInput();
+			this.InitializeComponentSensorPanels();
+			this.InitializeComponentSetRanges();
+			this.InitializeComponentConfiguration();
 		}
 	}
 }
