@@ -14,7 +14,6 @@ namespace ClassExUSBIO
 
 		public static int deviceFound;
 		public static int deviceOpened;
-		public static PCUSB.Languages language;
 		public static uint readError;
 		public static uint writeError;
 		/// <summary>The found device's interface detail: an int size, then the device path (UTF-16, zero-terminated).</summary>
