@@ -865,9 +865,7 @@ namespace PCUSB
 		private void tmrDT_Tick(object sender, EventArgs e)
 		{
 			timePicker.Value = timePicker.Value.AddSeconds(1.0);
-			DateTime value = timePicker.Value;
-			TimeSpan timeOfDay = value.TimeOfDay;
-			if (timeOfDay.TotalSeconds == 0.0)
+			if (timePicker.Value.TimeOfDay.TotalSeconds == 0.0)
 			{
 				datePicker.Value = datePicker.Value.AddDays(1.0);
 			}
@@ -1074,8 +1072,7 @@ namespace PCUSB
 		{
 			if (e.KeyCode == Keys.Return)
 			{
-				int count = dgvST.Rows.Count;
-				int lastRow = count - 1;
+				int lastRow = dgvST.Rows.Count - 1;
 				if (dgvST.CurrentCell.RowIndex != lastRow)
 				{
 					if (dgvST.CurrentCell.ColumnIndex == dgvST.ColumnCount - 1)

@@ -511,8 +511,7 @@ namespace PCUSB
             // The form is centred vertically and then raised by 10 pixels.
             this.Top = ((area.Height - this.Height) / 2)-10;
 
-            Size maxSize = new Size(1400, 1050);
-            this.MaximumSize = maxSize;
+            this.MaximumSize = new Size(1400, 1050);
             
             // The four range boxes are reparented into the install group and stacked at the same
             // point. The parameter boxes likewise share one point, except the TC box, which sits
