@@ -1046,9 +1046,7 @@ namespace PCUSB
 
 		void mCalendar_DoubleClick(object sender, EventArgs e)
 		{
-			DateTime d1;
-			d1 = mCalendar.SelectionStart.Date;
-			dpEX.Value = d1;
+			dpEX.Value = mCalendar.SelectionStart.Date;
 			// The free exception slot is taken before sorting. indX 0 means no slot was found, and
 			// the display branch is skipped.
 			indX = (byte)GetFirstFreeEx();
@@ -1099,9 +1097,7 @@ namespace PCUSB
 			// Enter in the calendar does the same as a double-click.
 			if (e.KeyChar == '\r')
 			{
-				DateTime d1;
-				d1 = mCalendar.SelectionStart.Date;
-				dpEX.Value = d1;
+				dpEX.Value = mCalendar.SelectionStart.Date;
 				indX = (byte)GetFirstFreeEx();
 				SortExDates();
 				if (CloseAndCreateEx()) { bFlagNewEX = true; }

@@ -26,12 +26,12 @@ namespace PCUSB
         {
             if (e.KeyCode == Keys.Return)
             {
-                int xrow = dgvEX.Rows.Count - 1;
+                int lastRow = dgvEX.Rows.Count - 1;
                
                 // On the last row, Enter from the last column wraps back to the first editable
                 // cell and hands focus to the language box. That closes the Enter-key chain of the
                 // form.
-                if (dgvEX.CurrentCell.RowIndex == xrow)
+                if (dgvEX.CurrentCell.RowIndex == lastRow)
                 {
                     if (dgvEX.CurrentCell.ColumnIndex != dgvEX.ColumnCount - 1)
                     {
