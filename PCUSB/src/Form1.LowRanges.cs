@@ -1024,9 +1024,7 @@ namespace PCUSB
 		void mCalendar_Enter(object sender, EventArgs e)
 		{
 			DateTime todayDT = DateTime.Today;
-			DateTime dt1;
-			dt1 = todayDT.AddDays(1);
-			mCalendar.SelectionStart = dt1;
+			mCalendar.SelectionStart = todayDT.AddDays(1);
 			todayDT = DateTime.Today;
 			mCalendar.SelectionStart = todayDT;
 		}

@@ -484,8 +484,7 @@ namespace PCUSB
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            Rectangle area = new System.Drawing.Rectangle();
-            area = Screen.GetBounds(this);
+            Rectangle area = Screen.GetBounds(this);
            
             // The width is capped at 1170, otherwise the screen width minus 100 is used. For
             // example, a 1024-wide screen gives a width of 924 and a Left of 50.
