@@ -69,7 +69,7 @@ namespace PCUSB
 		/// <summary>55 while the read that follows a device query runs by itself.</summary>
 		public static int ReadAfterQuery;
 
-		/// <summary>A read starts only while this is 1.</summary>
+		/// <summary>1 once the device has answered a query; a read starts only then.</summary>
 		public static int DeviceQueried;
 
 		public static unsafe void* malloc(uint size)
