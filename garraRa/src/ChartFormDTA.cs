@@ -18,24 +18,24 @@ namespace _garraRa
         /// row, and the right-hand band code treats rows 2 and 3 as setpoints, so row order and
         /// count carry meaning.
         /// </summary>
-        public double[,] T_n = { { (double)-30.0, (double) 0.0 }, //current loc
-                                { (double)20.0, (double)50.0}, // On Setpoint
-                                { (double)25.0, (double)60.00}, //On Output
-                                { (double) 30.0, (double) 70.0}, //Off Setpoint
-                                { (double)35.0, (double) 80.00}, 
-                                { (double)40.0, (double) 90.0}, 
-                                { (double)100.0, (double) 90 }};
+        public double[,] T_n = { { -30.0, 0.0 }, //current loc
+                                { 20.0, 50.0}, // On Setpoint
+                                { 25.0, 60.00}, //On Output
+                                { 30.0, 70.0}, //Off Setpoint
+                                { 35.0, 80.00}, 
+                                { 40.0, 90.0}, 
+                                { 100.0, 90 }};
 
         /// <summary>
         /// Each row is an (analog input %, output %) pair, with the same row rules as T_n.
         /// </summary>
-        public double[,] P_n = { { (double)0.00, (double)0.0 }, //current loc
-                                { (double)10, (double) 20},
-                                { (double)30.0, (double) 40.0}, // Setpoint 1
-                                { (double) 50.0, (double) 60.0},
-                                { (double)70.0, (double) 80.00}, //Setpoint 2
-                                { (double)90.0, (double) 90.0}, //On output
-                                { (double)100.0, (double) 95.0 } }; //Off Output
+        public double[,] P_n = { { 0.00, 0.0 }, //current loc
+                                { 10, 20},
+                                { 30.0, 40.0}, // Setpoint 1
+                                { 50.0, 60.0},
+                                { 70.0, 80.00}, //Setpoint 2
+                                { 90.0, 90.0}, //On output
+                                { 100.0, 95.0 } }; //Off Output
 
         protected override CreateParams CreateParams // add drop shadow to form
         {

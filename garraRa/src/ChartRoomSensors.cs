@@ -1342,10 +1342,10 @@ namespace _garraRa
 
                         // Raw limits are divided by 10 and truncated toward zero: 455 becomes 45,
                         // and -205 becomes -20.
-                        _SensorRangeMin = (int)(SP.Temp_Range_Min_1IR / 10);
-                        _SensorRangeMax = (int)(SP.Temp_Range_Max_1IR / 10);
-                        _WorkRangeMin = (int)(SP.Temp_Range_Min_1IR / 10);
-                        _WorkRangeMax = (int)(SP.Temp_Range_Max_1IR / 10);
+                        _SensorRangeMin = SP.Temp_Range_Min_1IR / 10;
+                        _SensorRangeMax = SP.Temp_Range_Max_1IR / 10;
+                        _WorkRangeMin = SP.Temp_Range_Min_1IR / 10;
+                        _WorkRangeMax = SP.Temp_Range_Max_1IR / 10;
 
                         _QuantityTitle = "Ti1, [°C]";
                         _Quantity = "°C";
@@ -1369,10 +1369,10 @@ namespace _garraRa
                     {
                         chartAnOut.Series[1].Points[0].XValue = SP.Temp_Level_2;
 
-                        _SensorRangeMin = (int)(SP.Temp_Range_Min_2IR / 10);
-                        _SensorRangeMax = (int)(SP.Temp_Range_Max_2IR / 10);
-                        _WorkRangeMin = (int)(SP.Temp_Range_Min_2IR / 10);
-                        _WorkRangeMax = (int)(SP.Temp_Range_Max_2IR / 10);
+                        _SensorRangeMin = SP.Temp_Range_Min_2IR / 10;
+                        _SensorRangeMax = SP.Temp_Range_Max_2IR / 10;
+                        _WorkRangeMin = SP.Temp_Range_Min_2IR / 10;
+                        _WorkRangeMax = SP.Temp_Range_Max_2IR / 10;
 
                         _QuantityTitle = "Ti2, [°C]";
                         _Quantity = "°C";
@@ -1395,10 +1395,10 @@ namespace _garraRa
                     {
                         chartAnOut.Series[1].Points[0].XValue = SP.Temp_Level_3;
 
-                        _SensorRangeMin = (int)(SP.Temp_Range_Min_3IR / 10);
-                        _SensorRangeMax = (int)(SP.Temp_Range_Max_3IR / 10);
-                        _WorkRangeMin = (int)(SP.Temp_Range_Min_3IR / 10);
-                        _WorkRangeMax = (int)(SP.Temp_Range_Max_3IR / 10);
+                        _SensorRangeMin = SP.Temp_Range_Min_3IR / 10;
+                        _SensorRangeMax = SP.Temp_Range_Max_3IR / 10;
+                        _WorkRangeMin = SP.Temp_Range_Min_3IR / 10;
+                        _WorkRangeMax = SP.Temp_Range_Max_3IR / 10;
 
                         _QuantityTitle = "Ti3, [°C]";
                         _Quantity = "°C";
@@ -1421,10 +1421,10 @@ namespace _garraRa
                     {
                         chartAnOut.Series[1].Points[0].XValue = SP.Temp_Level_4;
 
-                        _SensorRangeMin = (int)(SP.Temp_Range_Min_4IR / 10);
-                        _SensorRangeMax = (int)(SP.Temp_Range_Max_4IR / 10);
-                        _WorkRangeMin = (int)(SP.Temp_Range_Min_4IR / 10);
-                        _WorkRangeMax = (int)(SP.Temp_Range_Max_4IR / 10);
+                        _SensorRangeMin = SP.Temp_Range_Min_4IR / 10;
+                        _SensorRangeMax = SP.Temp_Range_Max_4IR / 10;
+                        _WorkRangeMin = SP.Temp_Range_Min_4IR / 10;
+                        _WorkRangeMax = SP.Temp_Range_Max_4IR / 10;
 
                         _QuantityTitle = "Ti4, [°C]";
                         _Quantity = "°C";
