@@ -272,8 +272,7 @@ namespace _garraRa
 
             foreach (ParsedRegister register in registers)
             {
-                RegisterInfo info;
-                info = new();
+                RegisterInfo info = new();
 
                 info.number = (UInt16)register.Number;
                 // Any access text other than these two literals allows both reading and writing.
@@ -388,10 +387,8 @@ namespace _garraRa
                     reg.IsDisabled = !state;
                     if (changed)
                     {
-                        string tmp = reg.Number;
-                        reg.Number = tmp;
-                        tmp = reg.Name;
-                        reg.Name = tmp;
+                        reg.Number = reg.Number;
+                        reg.Name = reg.Name;
                     }
                 }
             }
@@ -420,10 +417,8 @@ namespace _garraRa
                     reg.IsDisabled = !state;
                     if (changed)
                     {
-                        string tmp = reg.Number;
-                        reg.Number = tmp;
-                        tmp = reg.Name;
-                        reg.Name = tmp;
+                        reg.Number = reg.Number;
+                        reg.Name = reg.Name;
                     }
                 }
 
