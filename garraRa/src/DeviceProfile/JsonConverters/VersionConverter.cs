@@ -9,10 +9,10 @@ namespace _garraRa.DeviceProfile.JsonConverters
                                       Type typeToConvert,
                                       JsonSerializerOptions options)
         {
-            var r = reader.GetString();
+            var text = reader.GetString();
             // A JSON null gives null; text such as "1.4.2" parses, and a malformed string makes
             // the Version constructor throw.
-            return r == null ? null : new Version(r);
+            return text == null ? null : new Version(text);
         }
 
         public override void Write(Utf8JsonWriter writer,
