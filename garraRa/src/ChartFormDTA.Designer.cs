@@ -82,7 +82,7 @@ namespace _garraRa
             this.showInputToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showOutputToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showHysteresisToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.hideValuesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.chartAnalog)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chartTemp)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
@@ -397,7 +397,7 @@ namespace _garraRa
             this.showInputToolStripMenuItem,
             this.showOutputToolStripMenuItem,
             this.showHysteresisToolStripMenuItem,
-            this.toolStripMenuItem1});
+            this.hideValuesToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(160, 92);
             // 
@@ -422,12 +422,12 @@ namespace _garraRa
             this.showHysteresisToolStripMenuItem.Text = "Show Hysteresis";
             this.showHysteresisToolStripMenuItem.Click += new System.EventHandler(this.showHysteresisToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // hideValuesToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(159, 22);
-            this.toolStripMenuItem1.Text = "Hide Values";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.hideValuesToolStripMenuItem.Name = "hideValuesToolStripMenuItem";
+            this.hideValuesToolStripMenuItem.Size = new System.Drawing.Size(159, 22);
+            this.hideValuesToolStripMenuItem.Text = "Hide Values";
+            this.hideValuesToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // ChartFormDTA
             // 
@@ -454,7 +454,7 @@ namespace _garraRa
         public Chart chartTemp;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem hideValuesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showInputToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showOutputToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showHysteresisToolStripMenuItem;

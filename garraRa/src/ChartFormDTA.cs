@@ -55,17 +55,17 @@ namespace _garraRa
 
         private void ChartForm_Load(object sender, EventArgs e)
         {
-            List<System.Windows.Point> list1 = new List<System.Windows.Point>();
+            List<System.Windows.Point> analogPoints = new List<System.Windows.Point>();
 
             // A two-dimensional array's Length counts every cell, so halving it gives the row
             // count: 7 rows of 2 values make 14, and 14 / 2 = 7.
             for (int i = 0; i < (P_n.Length / 2); i++)
             {
-                list1.Add(new System.Windows.Point(P_n[i, 0], P_n[i, 1]));
+                analogPoints.Add(new System.Windows.Point(P_n[i, 0], P_n[i, 1]));
             }
 
             // Set XY
-            chartAnalog.DataSource = list1;
+            chartAnalog.DataSource = analogPoints;
             chartAnalog.Series["Hysteresis"].XValueMember = "X";
             chartAnalog.Series["Hysteresis"].YValueMembers = "Y";
             chartAnalog.Series["DTA"].XValueMember = "X";
@@ -144,15 +144,15 @@ namespace _garraRa
                 }
             }
 
-            List<System.Windows.Point> list3 = new List<System.Windows.Point>();
+            List<System.Windows.Point> temperaturePoints = new List<System.Windows.Point>();
 
             for (int i = 0; i < (T_n.Length / 2); i++)
             {
-                list3.Add(new System.Windows.Point(T_n[i, 0], T_n[i, 1]));
+                temperaturePoints.Add(new System.Windows.Point(T_n[i, 0], T_n[i, 1]));
             }
 
             // Set XY
-            chartTemp.DataSource = list3;
+            chartTemp.DataSource = temperaturePoints;
             chartTemp.Series["Hysteresis"].XValueMember = "X";
             chartTemp.Series["Hysteresis"].YValueMembers = "Y";
             chartTemp.Series["DTA"].XValueMember = "X";
