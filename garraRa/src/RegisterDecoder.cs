@@ -84,11 +84,11 @@ namespace _garraRa
             ValueDictionary = dictionary;
         }
 
-        public RegisterDecoder(string defaultValue, Dictionary<string, string> bitDefenition)
+        public RegisterDecoder(string defaultValue, Dictionary<string, string> bitDefinition)
         {
             Type = DecoderType.bitwise;
             DefaultBitValue = defaultValue;
-            BitDefinition = bitDefenition;
+            BitDefinition = bitDefinition;
         }
 
         public RegisterDecoder(string byteEncoding, string separator, string trimStart, string trimEnd)
@@ -129,7 +129,7 @@ namespace _garraRa
                     }
                     break;
                 case DecoderType.bitwise:
-                    string spliter = ", ";
+                    string splitter = ", ";
                     result = "";
                     // Checks all 16 bits. For example, value 5 sets bits 0 and 2 and lists their
                     // labels in that order.
@@ -141,11 +141,11 @@ namespace _garraRa
                             // entries are added.
                             if (BitDefinition.TryGetValue(i.ToString(), out string entry))
                             {
-                                result = result + entry + spliter;
+                                result = result + entry + splitter;
                             }
                             else
                             {
-                                result = result + $"Unknown bit ({i})" + spliter;
+                                result = result + $"Unknown bit ({i})" + splitter;
                             }
                         }
                     }
@@ -153,7 +153,7 @@ namespace _garraRa
                     // any that end the last label. With no bits set, the profile's default text is
                     // shown.
                     if (result != "")
-                        result = result.TrimEnd(spliter.ToCharArray());
+                        result = result.TrimEnd(splitter.ToCharArray());
                     else
                         result = DefaultBitValue;
                     break;
