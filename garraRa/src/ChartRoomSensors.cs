@@ -59,10 +59,10 @@ namespace _garraRa
         /// </summary>
         public class ChartPoint
         {
-            public ChartPoint(double v1, double v2)
+            public ChartPoint(double x, double y)
             {
-                this.X = v1;
-                this.Y = v2;
+                this.X = x;
+                this.Y = y;
             }
 
             public double X { get; set; }
