@@ -96,7 +96,7 @@ namespace _garraRa
 
             if (SP.OffLevelON == 0)
             {
-                // Hysterysy on the left side
+                // Hysteresis on the left side
                 for (int i = 0; i < (P_n.Length / 2); i++)
                 {
                     chartAnalog.Series["Hysteresis"].Points[i].XValue -= hystValue;
@@ -113,7 +113,7 @@ namespace _garraRa
                 }
             }
             else
-            {   // Hysterysy on the right side
+            {   // Hysteresis on the right side
                 // Compares the outputs of rows 2 and 3. When output rises, the band ends at
                 // setpoint point 2 and starts one band width to its left. Otherwise it starts at
                 // setpoint point 3 and runs one band width to the right. Its low end sits at
@@ -165,7 +165,7 @@ namespace _garraRa
 
             if (SP.OffLevelON == 0)
             {
-                // Hysterysy on the left side
+                // Hysteresis on the left side
                 for (int i = 0; i < (T_n.Length / 2); i++)
                 {
                     // The temperature band is a tenth of the analog one, so 2, 5 or 10 become 0.2,
@@ -181,7 +181,7 @@ namespace _garraRa
                 }
             }
             else
-            {   // Hysterysy on the right side
+            {   // Hysteresis on the right side
                 // Unlike the analog chart, the side is chosen from the device setpoints and
                 // outputs, not from the table. Setpoint and output must both rise for the
                 // left-hand form.
