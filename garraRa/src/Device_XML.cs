@@ -71,9 +71,9 @@ namespace _garraRa
         /// <summary>
         /// Each array holds 1024 slots, filled by position.
         /// </summary>
-        private string[] _CommentsIR = new string[1024];
-        private bool[] _ShowIR = new bool[1024];
-        private string[] _CommentsHR = new string[1024];
+        private string[] _CommentsIR = new string[Parameters.INP_REGISTER_MAXIMUM_NUMBER];
+        private bool[] _ShowIR = new bool[Parameters.INP_REGISTER_MAXIMUM_NUMBER];
+        private string[] _CommentsHR = new string[Parameters.HOLD_REGISTER_MAXIMUM_NUMBER];
 
         /// <summary>
         /// Fills every slot with an empty string, so a new device has no null comments.
