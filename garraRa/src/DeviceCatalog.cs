@@ -10,7 +10,7 @@ namespace _garraRa;
 /// <remarks>
 /// <list type="bullet">
 /// <item>The built-in devices, registered through the existing
-/// <see cref="GarretorDeviceList.AddDevice(GarretorDevice)"/> overload via
+/// <see cref="GarretorDeviceList.AddDevice(LegacyDeviceProfile)"/> overload via
 /// <see cref="LegacyDeviceProfile"/>.</item>
 /// <item>Devices loaded from embedded JSON via <see cref="DeviceProfileLoader.LoadFromEmbeddedResources"/>
 /// and registered through <see cref="GarretorDeviceList.AddDevice(ParsedDeviceProfile)"/>.</item>
