@@ -43,7 +43,7 @@ namespace _garraRa
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            // A second copy asks for "show"; 003 sends "shutdown" to every module before an install.
+            // A second copy asks for "show"; AppManager sends "shutdown" to every module before an install.
             pipeServer.AddMessageListener(PipeRegistry.ShowCommand, () => RunOnForm(ShowMe));
             pipeServer.AddMessageListener(PipeRegistry.ShutdownCommand, () => RunOnForm(Close));
             // Off the UI thread: a message only reaches the form through RunOnForm.

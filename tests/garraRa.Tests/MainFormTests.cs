@@ -137,7 +137,7 @@ public class MainFormTests : IClassFixture<RunningApp>
     public void Job3_ShutdownOnItsPipeClosesIt()
     {
         // PipeServer takes one connection per listener, so a message sent while it replaces its
-        // listener (just after the second copy's "show") is dropped: 003 sends "shutdown" twice.
+        // listener (just after the second copy's "show") is dropped: AppManager sends "shutdown" twice.
         bool closed = false;
         for (int attempt = 0; attempt < 3 && !closed; attempt++)
         {
