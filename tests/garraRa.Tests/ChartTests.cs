@@ -39,7 +39,7 @@ public class ChartTests
     private static (double X, double Y)[] Points(Series series) => series.Points.Select(p => (p.XValue, p.YValues[0])).ToArray();
 
     [Fact]
-    public void Job1_ChartOfAPolledDeviceDrawsItsRangesAndFollowsItsLivePoint()
+    public void ChartOfAPolledDeviceDrawsItsRangesAndFollowsItsLivePoint()
     {
         SP.Temp_RangeI = 1;
         SP.TEMP_Ranges[1, 0] = -20;
@@ -67,7 +67,7 @@ public class ChartTests
     }
 
     [Fact]
-    public void Job1_DtecmDrawsItsOutputLimitsReversed()
+    public void DtecmDrawsItsOutputLimitsReversed()
     {
         SP.AnOut_Mode_1 = 1;
         SP.Min_Out_AO_1 = 20;
@@ -83,7 +83,7 @@ public class ChartTests
     }
 
     [Fact]
-    public void Job1_ADualPressureDeviceTitlesItsAxisWithPressure()
+    public void ADualPressureDeviceTitlesItsAxisWithPressure()
     {
         SP.DiffPressRange = 0;
         SP.DPrange_SPS[0, 0] = 0;
@@ -97,7 +97,7 @@ public class ChartTests
     }
 
     [Fact]
-    public void Job2_Ao2ShowsTheSecondOutput()
+    public void Ao2ShowsTheSecondOutput()
     {
         SP.RH_RangeI = 0;
         SP.RH_Ranges[0, 0] = 20;
@@ -121,7 +121,7 @@ public class ChartTests
     }
 
     [Fact]
-    public void Job3_DtaMarkerFollowsSPAndTheMenuShowsWhatItSays()
+    public void DtaMarkerFollowsSPAndTheMenuShowsWhatItSays()
     {
         SP.Mode = 2;
         SP.AnalogInput = 45;

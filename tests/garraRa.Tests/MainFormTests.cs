@@ -10,7 +10,7 @@ using Xunit.Abstractions;
 using Xunit.Sdk;
 
 // Every MainForm listens on the module's pipe, and a closed one's listener still takes connections
-// in this process: the shutdown job runs before any other class has made a MainForm.
+// in this process: the shutdown test runs before any other class has made a MainForm.
 [assembly: TestCollectionOrderer("garraRa.Tests.MainFormTestsFirst", "garraRa.Tests")]
 
 namespace garraRa.Tests;
@@ -63,15 +63,16 @@ public sealed class RunningApp : IDisposable
 }
 
 /// <summary>
-/// Runs the tests of a class in the order of their names, so the shutdown job comes last.
+/// Runs the tests of a class in the order of their names, but the shutdown test last.
 /// </summary>
-public class ByNameOrderer : ITestCaseOrderer
+public class ShutdownLastOrderer : ITestCaseOrderer
 {
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase =>
-        testCases.OrderBy(c => c.TestMethod.Method.Name);
+        testCases.OrderBy(c => c.TestMethod.Method.Name == nameof(MainFormTests.ShutdownOnItsPipeClosesIt))
+                 .ThenBy(c => c.TestMethod.Method.Name);
 }
 
-[TestCaseOrderer("garraRa.Tests.ByNameOrderer", "garraRa.Tests")]
+[TestCaseOrderer("garraRa.Tests.ShutdownLastOrderer", "garraRa.Tests")]
 public class MainFormTests : IClassFixture<RunningApp>
 {
     private readonly RunningApp app;
@@ -79,7 +80,7 @@ public class MainFormTests : IClassFixture<RunningApp>
     public MainFormTests(RunningApp app) => this.app = app;
 
     [Fact]
-    public void Job1_StartOpensTheWindowWithTheCatalog()
+    public void StartOpensTheWindowWithTheCatalog()
     {
         Assert.True(app.OnForm(() => app.Form.Visible));
         Assert.True(GarretorDeviceList.HasDevice((DevType)1000));
@@ -89,7 +90,7 @@ public class MainFormTests : IClassFixture<RunningApp>
     }
 
     [Fact]
-    public void Job1_SettingsWithCommentsAndTrailingCommasAreRead()
+    public void SettingsWithCommentsAndTrailingCommasAreRead()
     {
         string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garraRa-tests-" + Guid.NewGuid().ToString("N"))).FullName;
         string file = Path.Combine(folder, "appsettings.json");
@@ -105,7 +106,7 @@ public class MainFormTests : IClassFixture<RunningApp>
     }
 
     [Fact]
-    public void Job1_AMalformedSettingsFileIsMovedAsideAndConfigurationStillBuilds()
+    public void AMalformedSettingsFileIsMovedAsideAndConfigurationStillBuilds()
     {
         string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garraRa-tests-" + Guid.NewGuid().ToString("N"))).FullName;
         string file = Path.Combine(folder, "appsettings.json");
@@ -122,7 +123,7 @@ public class MainFormTests : IClassFixture<RunningApp>
     }
 
     [Fact]
-    public void Job2_SecondStartOpensNoSecondWindow()
+    public void SecondStartOpensNoSecondWindow()
     {
         // The first copy runs here; a second one finds it on its pipe, asks it to show itself, and exits.
         var second = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(AppContext.BaseDirectory, "garraRa.exe")}\"") { UseShellExecute = false, RedirectStandardError = true });
@@ -134,7 +135,7 @@ public class MainFormTests : IClassFixture<RunningApp>
     }
 
     [Fact]
-    public void Job3_ShutdownOnItsPipeClosesIt()
+    public void ShutdownOnItsPipeClosesIt()
     {
         // PipeServer takes one connection per listener, so a message sent while it replaces its
         // listener (just after the second copy's "show") is dropped: AppManager sends "shutdown" twice.

@@ -43,7 +43,7 @@ public sealed class SavedDataTests : IDisposable
     }
 
     [Fact]
-    public void Job1_ACommentTypedOnARowShowsAgainForThatDeviceAfterARestart()
+    public void ACommentTypedOnARowShowsAgainForThatDeviceAfterARestart()
     {
         using (var form = StartWithDta())
         {
@@ -60,7 +60,7 @@ public sealed class SavedDataTests : IDisposable
     }
 
     [Fact]
-    public void Job1_ACommentsFileThatCannotBeReadIsNotSavedOver()
+    public void ACommentsFileThatCannotBeReadIsNotSavedOver()
     {
         string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), settings.AppDataFolder, "Comments.xml");
         const string text = "<CommentsCollection><DevicesCollection><DeviceNode><Comments_IR>a & b</Comments_IR></DeviceNode></DevicesCollection></CommentsCollection>";
@@ -75,7 +75,7 @@ public sealed class SavedDataTests : IDisposable
     }
 
     [Fact]
-    public void Job1_CommentsSaveToABareFileNameInTheCurrentFolder()
+    public void CommentsSaveToABareFileNameInTheCurrentFolder()
     {
         string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garraRa-tests-" + Guid.NewGuid().ToString("N"))).FullName;
         string previous = Environment.CurrentDirectory;
@@ -93,7 +93,7 @@ public sealed class SavedDataTests : IDisposable
     }
 
     [Fact]
-    public void Job2_ASavedConfigurationIsWrittenBackToADeviceOfThatType()
+    public void ASavedConfigurationIsWrittenBackToADeviceOfThatType()
     {
         using (var form = StartWithDta())
         {
@@ -112,7 +112,7 @@ public sealed class SavedDataTests : IDisposable
     }
 
     [Fact]
-    public void Job3_AHiddenRowAndAChangedDescriptionAreKeptAcrossARestart()
+    public void AHiddenRowAndAChangedDescriptionAreKeptAcrossARestart()
     {
         using (var form = StartWithDta())
         {

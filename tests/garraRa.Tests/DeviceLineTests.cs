@@ -10,10 +10,10 @@ using Xunit;
 namespace garraRa.Tests;
 
 /// <summary>
-/// MainForm's device jobs against the Modbus device stand-in (stubs/ModbusDevice/devices.json:
-/// a DTA at 1, an RXTHX at 2, two RSTHX sharing 10).
+/// MainForm's work on the device line against the Modbus device stand-in
+/// (stubs/ModbusDevice/devices.json: a DTA at 1, an RXTHX at 2, two RSTHX sharing 10).
 /// </summary>
-public class DeviceJobTests : IDisposable
+public class DeviceLineTests : IDisposable
 {
     private readonly IOptions<AppSettings> settings = Options.Create(new AppSettings { AppDataFolder = "garraRa-tests-" + Guid.NewGuid().ToString("N") });
 
@@ -44,7 +44,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job1_PortThatCannotBeOpenedShowsTheClientStatus()
+    public void PortThatCannotBeOpenedShowsTheClientStatus()
     {
         using var form = NewForm("/nonexistent/ttyGarraRa");
 
@@ -54,7 +54,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job2_FindDevicesListsEachAnsweringAddressWithItsNamePictureAndIds()
+    public void FindDevicesListsEachAnsweringAddressWithItsNamePictureAndIds()
     {
         using var line = new ModbusLine();
         using var form = NewForm(line.PortName);
@@ -71,7 +71,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job2_ADrpuIsKnownByTheCodeItReports()
+    public void ADrpuIsKnownByTheCodeItReports()
     {
         using var form = NewForm("/nonexistent/ttyGarraRa");
 
@@ -81,7 +81,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job3_PollDecodesTheRegistersDisablesRowsByConditionAndFillsSP()
+    public void PollDecodesTheRegistersDisablesRowsByConditionAndFillsSP()
     {
         using var line = new ModbusLine();
         using var form = WithDevice(line);
@@ -97,7 +97,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job4_WrittenRegistersShowOnTheNextPollAndARefusedValueShowsItsMessage()
+    public void WrittenRegistersShowOnTheNextPollAndARefusedValueShowsItsMessage()
     {
         using var line = new ModbusLine();
         using var form = WithDevice(line);
@@ -121,7 +121,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job5_AssignIdsGivesEveryDeviceItsOwnAddressAndShowsTheTable()
+    public void AssignIdsGivesEveryDeviceItsOwnAddressAndShowsTheTable()
     {
         using var line = new ModbusLine();
         using var form = NewForm(line.PortName);
@@ -136,7 +136,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job6_AGraphDeviceShowsTheGraphPseudoButtonWhichRunsItsHandler()
+    public void AGraphDeviceShowsTheGraphPseudoButtonWhichRunsItsHandler()
     {
         using var line = new ModbusLine();
         using var form = WithDevice(line);
@@ -151,7 +151,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job7_AValueTypedIntoAHoldingRegisterOutlastsTheTimersPollUntilSetWritesIt()
+    public void AValueTypedIntoAHoldingRegisterOutlastsTheTimersPollUntilSetWritesIt()
     {
         using var line = new ModbusLine();
         using var form = WithDevice(line);
@@ -174,7 +174,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job8_TheChartsDrawTheSelectedDevicesSetPointsAndOutputLimits()
+    public void TheChartsDrawTheSelectedDevicesSetPointsAndOutputLimits()
     {
         using var line = new ModbusLine();
         using (var form = WithDevice(line))
@@ -199,7 +199,7 @@ public class DeviceJobTests : IDisposable
     }
 
     [Fact]
-    public void Job9_ThePortThatOpensIsKeptForTheNextStart()
+    public void ThePortThatOpensIsKeptForTheNextStart()
     {
         using var line = new ModbusLine();
         using (var form = NewForm("COM1"))
