@@ -289,10 +289,10 @@ namespace PCUSB
 			this.pictureBoxTitle = new System.Windows.Forms.PictureBox();
 			this.btnProgram = new System.Windows.Forms.Button();
 			this.gbHexFile = new System.Windows.Forms.GroupBox();
-			this.btn_ExportHex = new BB.BlendButton();
-			this.btn_OpenHexFile = new BB.BlendButton();
+			this.btn_ExportHex = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
+			this.btn_OpenHexFile = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
 			this.gbProgram = new System.Windows.Forms.GroupBox();
-			this.btn_OpenProgramFile = new BB.BlendButton();
+			this.btn_OpenProgramFile = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
 			this.btn_Reset = new System.Windows.Forms.Button();
 			this.pbSen4 = new System.Windows.Forms.PictureBox();
 			this.panelDevice = new System.Windows.Forms.Panel();
@@ -303,10 +303,10 @@ namespace PCUSB
 			this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.pb_Logo_USB = new System.Windows.Forms.PictureBox();
 			this.pic_Logo_IxviBex = new System.Windows.Forms.PictureBox();
-			this.btn_SavePrm = new BB.BlendButton();
-			this.btn_ReadPrm = new BB.BlendButton();
-			this.btnExit = new BB.BlendButton();
-			this.btnDP = new BB.BlendButton();
+			this.btn_SavePrm = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
+			this.btn_ReadPrm = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
+			this.btnExit = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
+			this.btnDP = new Garretor.UIControls.WinForms.CustomButtons.BlendButton();
 			this.grbMain.SuspendLayout();
 			this.grbInstall.SuspendLayout();
 			this.grbHCParams_TEDS.SuspendLayout();

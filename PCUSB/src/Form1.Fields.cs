@@ -275,10 +275,10 @@ namespace PCUSB
 		private System.Windows.Forms.PictureBox pictureBoxTitle;
 		private System.Windows.Forms.Button btnProgram;
 		private System.Windows.Forms.GroupBox gbHexFile;
-		private BB.BlendButton btn_ExportHex;
-		private BB.BlendButton btn_OpenHexFile;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btn_ExportHex;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btn_OpenHexFile;
 		private System.Windows.Forms.GroupBox gbProgram;
-		private BB.BlendButton btn_OpenProgramFile;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btn_OpenProgramFile;
 		private System.Windows.Forms.Button btn_Reset;
 		private System.Windows.Forms.PictureBox pbSen4;
 		private System.Windows.Forms.Panel panelDevice;
@@ -289,9 +289,9 @@ namespace PCUSB
 		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
 		private System.Windows.Forms.PictureBox pb_Logo_USB;
 		private System.Windows.Forms.PictureBox pic_Logo_IxviBex;
-		private BB.BlendButton btn_SavePrm;
-		private BB.BlendButton btn_ReadPrm;
-		private BB.BlendButton btnExit;
-		private BB.BlendButton btnDP;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btn_SavePrm;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btn_ReadPrm;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btnExit;
+		private Garretor.UIControls.WinForms.CustomButtons.BlendButton btnDP;
 	}
 }
