@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Reflection.Emit;
 using System.Threading;
-using Microsoft.VisualC;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Drawing.Design;
@@ -61,7 +60,7 @@ namespace PCUSB
 							listBox1.Items.Add("Query Running");
 							// Items.Count is at least 1 after the Add, so the checked subtraction
 							// cannot go negative.
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 						}
 						break;
@@ -125,42 +124,42 @@ namespace PCUSB
 									{
 									case Languages.English:
 										listBox1.Items.Add("Application unable to allocate enough memory for the specified regions.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									case Languages.French:
 										listBox1.Items.Add("Application incapable d'assigner assez de mémoire pour les régions indiquées.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									case Languages.German:
 										listBox1.Items.Add("Nicht genügend Speicher fur Anwendung.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									case Languages.Netherlands:
 										listBox1.Items.Add("Onvoldoende geheugen om toepassing uit te voeren.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									case Languages.Lithuanian:
 										listBox1.Items.Add("Neįmanoma skirti pakankamai atminties nurodytiems atminties regionams.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									case Languages.Korean:
 										listBox1.Items.Add("Application unable to allocate enough memory for the specified regions.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									case Languages.Russian:
 										listBox1.Items.Add("Невозможно выделить достаточно памяти для указанных областей памяти.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									default:
 										listBox1.Items.Add("Application unable to allocate enough memory for the specified regions.");
-										listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+										listBox1.SelectedIndex = listBox1.Items.Count - 1;
 										enablePrint = false;
 										break;
 									}
@@ -266,42 +265,42 @@ namespace PCUSB
 								{
 								case Languages.English:
 									listBox1.Items.Add("Erasing Done.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								case Languages.French:
 									listBox1.Items.Add("Effacement complète.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								case Languages.German:
 									listBox1.Items.Add("Löschen fertig.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								case Languages.Netherlands:
 									listBox1.Items.Add("Wissen voltooid.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								case Languages.Lithuanian:
 									listBox1.Items.Add("Trynimas baigtas.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								case Languages.Korean:
 									listBox1.Items.Add("Erasing Done.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								case Languages.Russian:
 									listBox1.Items.Add("Стирание окончено.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								default:
 									listBox1.Items.Add("Erasing Done.");
-									listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+									listBox1.SelectedIndex = listBox1.Items.Count - 1;
 									enablePrint = false;
 									break;
 								}
@@ -317,7 +316,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programming Started. Please, do not unplug USB-cable during operation!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -327,7 +326,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programmation commencée. S'il vous plaît, ne déconnectez pas le câble USB!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -337,7 +336,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programmierung gestartet. Bitte, trennen Sie nicht USB-Kabel!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -347,7 +346,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programmering gestart. Maak USB-kabel niet los, a.u.b.!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -357,7 +356,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programavimas pradėtas. Neatjunkite USB kabelio kol vyksta procesas!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -367,7 +366,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programming Started. Please, do not unplug USB-cable during operation!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -377,7 +376,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Программирование начато. Пожалуйста, не отсоединяйте USB кабель во время работы!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -387,7 +386,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Programming Started. Please, do not unplug USB-cable during operation!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -403,42 +402,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Programming Done.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Programmation complète.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Programmierung fertig.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Programmeren voltooid.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Programavimas baigtas.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Programming Done.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Программирование окончено.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Programming Done.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -452,42 +451,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Verify Running.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Vérification active.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Überprüfen in betrieb.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Verifiëren bezig.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Vyksta patikrinimas.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Verify Running.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Проверка идёт.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Verify Running.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -508,42 +507,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Program/Verify process error.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Programmation/Vérification erreur.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Programmierung/Überprüfen Störung.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Programmeren/Verifiëren fout.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Programavimo/Patvirtinimo proceso klaida.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Program/Verify process error.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Ошибка программирования/проверки.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Program/Verify process error.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -560,7 +559,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Erasing Started (no status update until complete, may take several seconds).");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -570,7 +569,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Effacement commencée.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -580,7 +579,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Löschen gestartet.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -590,7 +589,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Wissen gestart.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -600,7 +599,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Trynimas pradėtas (tai gali trukti kelias sekundes).");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -610,7 +609,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Erasing Started (no status update until complete, may take several seconds).");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -620,7 +619,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Стирание начато (может занять несколько секунд).");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -630,7 +629,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Erasing Started (no status update until complete, may take several seconds).");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -652,7 +651,7 @@ namespace PCUSB
 						if (enablePrint)
 						{
 							listBox1.Items.Add("Erase running");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 						}
 						break;
@@ -680,42 +679,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Error while erasing device.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Erreur tout en effaçant l'appareil.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Störung beim Löschen der Apparat.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Fout tijdens het wissen van apparaat.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Klaida trinant duomenis.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Error while erasing device.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Ошибка во время стирания.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Error while erasing device.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -744,42 +743,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Erasing Done.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Effacement complète.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Löschen fertig.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Wissen voltooid.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Trynimas baigtas.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Erasing Done.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Стирание окончено.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Erasing Done.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -805,7 +804,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Verify started.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -815,7 +814,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Vérifiez commencé.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -825,7 +824,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Überprüfen begonnen.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -835,7 +834,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Verifiëren begonnen.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -845,7 +844,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Patikrinimas pradėtas.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -855,7 +854,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Verify started.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -865,7 +864,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Проверка начато.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -875,7 +874,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Verify started.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -894,42 +893,42 @@ namespace PCUSB
 							{
 							case Languages.English:
 								listBox1.Items.Add("Erasing/Programming/Verifying Completed Successfully.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.French:
 								listBox1.Items.Add("Effacement/Programmation/Vérification accompli avec success.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.German:
 								listBox1.Items.Add("Löschen/Programmierung/überprüfen fertig.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Netherlands:
 								listBox1.Items.Add("Wissen/Programmeren/Verifiëren met succes Voltooid.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Lithuanian:
 								listBox1.Items.Add("Trynimas/Programavimas/Patikrinimas atlikti sėkmingai.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Korean:
 								listBox1.Items.Add("Erasing/Programming/Verifying Completed Successfully.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Russian:
 								listBox1.Items.Add("Стирание/Программирование/Проверка - успешны.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							default:
 								listBox1.Items.Add("Erasing/Programming/Verifying Completed Successfully.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							}
@@ -941,42 +940,42 @@ namespace PCUSB
 							{
 							case Languages.English:
 								listBox1.Items.Add("Verifying Completed Successfully.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.French:
 								listBox1.Items.Add("Vérification accompli avec success.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.German:
 								listBox1.Items.Add("Überprüfen fertig");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Netherlands:
 								listBox1.Items.Add("Verifiëren met succes Voltooid.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Lithuanian:
 								listBox1.Items.Add("Patikrinimas atliktas sėkmingai.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Korean:
 								listBox1.Items.Add("Verifying Completed Successfully.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Russian:
 								listBox1.Items.Add("Проверка окончена успешно.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							default:
 								listBox1.Items.Add("Verifying Completed Successfully.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							}
@@ -997,42 +996,42 @@ namespace PCUSB
 							{
 							case Languages.English:
 								listBox1.Items.Add("Programming/Verifying Failure.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.French:
 								listBox1.Items.Add("Programmation/Vérification échec");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.German:
 								listBox1.Items.Add("Programmieren/Überprüfen Ausfall.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Netherlands:
 								listBox1.Items.Add("Programmeren/Verifiëren fout.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Lithuanian:
 								listBox1.Items.Add("Programavimo/Patikrinimo klaida.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Korean:
 								listBox1.Items.Add("Programming/Verifying Failure.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Russian:
 								listBox1.Items.Add("Ошибка программирования/проверки.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							default:
 								listBox1.Items.Add("Programming/Verifying Failure.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							}
@@ -1044,42 +1043,42 @@ namespace PCUSB
 							{
 							case Languages.English:
 								listBox1.Items.Add("Verifying Failure.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.French:
 								listBox1.Items.Add("Vérification échec.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.German:
 								listBox1.Items.Add("Überprüfen Ausfall.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Netherlands:
 								listBox1.Items.Add("Verifiëren fout.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Lithuanian:
 								listBox1.Items.Add("Patikrinimo klaida.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Korean:
 								listBox1.Items.Add("Verifying Failure.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							case Languages.Russian:
 								listBox1.Items.Add("Ошибка проверки.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							default:
 								listBox1.Items.Add("Verifying Failure.");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 								break;
 							}
@@ -1107,7 +1106,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Reading Device. Please, do not unplug USB cable during operation!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1117,7 +1116,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Charger les paramètres. S'il vous plaît, ne déconnectez pas le câble USB!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1127,7 +1126,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Lesevorrichtung. Bitte, trennen Sie nicht USB-Kabel!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1137,7 +1136,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Parameters worden geladen. Maak USB-kabel niet los, a.u.b.!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1147,7 +1146,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Vyksta duomenų skaitymas. Neatjunkite USB kabelio!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1157,7 +1156,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Reading Device. Please, do not unplug USB cable during operation!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1167,7 +1166,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Загрузка параметров. Пожалуйста, не отсоединяйте USB кабель во время работы!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1177,7 +1176,7 @@ namespace PCUSB
 							if (enablePrint)
 							{
 								listBox1.Items.Add("Reading Device. Please, do not unplug USB cable during operation!");
-								listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+								listBox1.SelectedIndex = listBox1.Items.Count - 1;
 								enablePrint = false;
 							}
 
@@ -1190,42 +1189,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Read Completed.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Tous paramètres sont chargés.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Alle Parameter geladen.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Alle parameters zijn ingeladen.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Duomenų skaitymas įvykdytas.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Read Completed.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Загрузка параметров окончена.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Read Completed.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -1249,42 +1248,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Unabled to complete read operation.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Impossible de complète l'opération 'lecture'.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Es ist nicht möglich um Lesevorgang durch zu führen.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Onmogelijk om leesopdracht uit te voeren.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Neįmanoma Pabaiga skaitymo.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Unabled to complete read operation.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Невозможно завершить операцию загрузки.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Unabled to complete read operation.");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -1309,7 +1308,7 @@ namespace PCUSB
 					case 1:
 						enablePrint = true;
 						listBox1.Items.Add("Configuration bits unlocked\\locked successfully");
-						listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+						listBox1.SelectedIndex = listBox1.Items.Count - 1;
 						enablePrint = false;
 						UnlockConfigThreadResults = byte.MaxValue;
 						// After an unlock or lock the regions are queried again. The state
@@ -1328,7 +1327,7 @@ namespace PCUSB
 					case 2:
 						enablePrint = true;
 						listBox1.Items.Add("Unabled to unlock\\lock the configuration bits");
-						listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+						listBox1.SelectedIndex = listBox1.Items.Count - 1;
 						enablePrint = false;
 						bootloaderState = byte.MaxValue;
 						UnlockConfigThreadResults = byte.MaxValue;
@@ -1348,42 +1347,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Сброс устройства успешной");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Device Successfully Reset");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
@@ -1396,42 +1395,42 @@ namespace PCUSB
 						{
 						case Languages.English:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.French:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.German:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Netherlands:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Lithuanian:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Korean:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						case Languages.Russian:
 							listBox1.Items.Add("Невозможно сбросить устройство");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						default:
 							listBox1.Items.Add("Unable to reset the device");
-							listBox1.SelectedIndex = checked(listBox1.Items.Count - 1);
+							listBox1.SelectedIndex = listBox1.Items.Count - 1;
 							enablePrint = false;
 							break;
 						}
