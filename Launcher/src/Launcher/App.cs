@@ -28,7 +28,7 @@ namespace Launcher
         /// Both sides of the "show" and "shutdown" messages derive the pipe name the same way, so a
         /// second instance finds the first.
         /// </summary>
-        private static readonly string PipeName = string.Concat(PipeRegistry.PipePrefix, SuiteInfo.Modules.LauncherApp);
+        private static readonly string PipeName = $"{PipeRegistry.PipePrefix}{SuiteInfo.Modules.LauncherApp}";
         private static readonly Mutex MutexOld = new(false, AppMutexOldName);
         private static readonly Mutex MutexApp = new(false, AppMutexName);
         
